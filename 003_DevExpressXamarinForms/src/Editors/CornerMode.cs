@@ -1,0 +1,6 @@
+#pragma warning disable 1591
+
+
+namespace DevExpress.XamarinForms.Editors {
+    public enum CornerMode { Round, Cut }
+}

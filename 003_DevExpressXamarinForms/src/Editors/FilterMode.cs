@@ -1,0 +1,3 @@
+namespace DevExpress.XamarinForms.Editors {
+    public enum FilterMode { StartsWith, EndsWith, Contains }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    interface INumericEditController : IEditController {
+        bool SendUpIconClicked();
+        bool SendDownIconClicked();
+    }
+}

@@ -1,0 +1,7 @@
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    interface ITextEditBaseController : IEditController, IElementController {
+        void SendCompleted();
+    }
+}

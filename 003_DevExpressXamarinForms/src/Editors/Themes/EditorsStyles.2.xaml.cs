@@ -1,0 +1,7 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+namespace DevExpress.XamarinForms.Editors.Themes {
+	[XamlFilePath("Themes/EditorsStyles.xaml")]
+	public partial class EditorsStyles : ResourceDictionary {
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XamarinForms.Core;
+
+namespace DevExpress.XamarinForms.Editors.Android {
+    static class FilterExpressionFactory {
+        /// <summary>
+        /// Each mode matches on the formatter's text, not on the item itself. For example,
+        /// constraint "ap" with StartsWith matches "Apple" only when comparisonType ignores case.
+        /// </summary>
+        public static Func<object, string, bool> Create(FilterMode mode, ItemFormatter formatter, StringComparison comparisonType, Func<object, string, bool> customFilter) {
+            switch (mode) {
+                case FilterMode.StartsWith:
+                    // The customFilter argument is never used by any of the three modes.
+                    return (item, constraint) => {
+                        var itemText = formatter.Format(item);
+                        return itemText.StartsWith(constraint, comparisonType);
+                    };
+                case FilterMode.EndsWith:
+                    return (item, constraint) => {
+                        var itemText = formatter.Format(item);
+                        return itemText.EndsWith(constraint, comparisonType);
+                    };
+                case FilterMode.Contains:
+                    return (item, constraint) => {
+                        var itemText = formatter.Format(item);
+                        return itemText.Contains(constraint, comparisonType);
+                    };
+                // Any value outside the three listed modes throws here rather than showing an
+                // unfiltered list.
+                default:
+                    throw new InvalidEnumArgumentException("The specified FilterMode is not supported");
+            }            
+        }
+    }
+}

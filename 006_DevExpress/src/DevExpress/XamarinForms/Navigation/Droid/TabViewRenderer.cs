@@ -1,0 +1,63 @@
+using Android.Content;
+using Com.Devexpress.Navigation.Tabcontrol;
+using DevExpress.XamarinForms.Navigation;
+using DevExpress.XamarinForms.Navigation.Droid;
+using Navigation.XF.Droid;
+using System.ComponentModel;
+using TabView = DevExpress.XamarinForms.Navigation.TabView;
+
+namespace DevExpress.XamarinForms.Navigation.Droid {
+    /// <summary>
+    /// Hosts the native TabControl for a Forms TabView; the data provider supplies the items and
+    /// TabController keeps properties in sync.
+    /// </summary>
+    public class TabViewRenderer : Xamarin.Forms.Platform.Android.ViewRenderer<TabView, Com.Devexpress.Navigation.TabControl> {
+
+        TabViewDataProvider dataProvider;
+        TabController tabController;
+
+        public TabViewRenderer(Context context) : base(context) { }
+
+        protected override void OnElementChanged(Xamarin.Forms.Platform.Android.ElementChangedEventArgs<TabView> e) {
+            base.OnElementChanged(e);
+
+            // The old element's provider and controller are released when the element changes,
+            // before anything is built for a new element.
+            if (e.OldElement != null) {
+                if (dataProvider != null) {
+                    dataProvider.Dispose();
+                    dataProvider = null;
+                }
+                tabController?.Dispose();
+            }
+            // A native control is created only once; a later element swap keeps the existing
+            // control and builds no new provider or controller.
+            if(e.NewElement != null && Control == null) {
+                Com.Devexpress.Navigation.TabControl tabControl = new Com.Devexpress.Navigation.TabControl(Context);
+                SetNativeControl(tabControl);
+                dataProvider = new TabViewDataProvider(Context, e.NewElement);
+                tabController = new TabController(tabControl, e.NewElement, dataProvider);
+            }
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            if (sender is TabView tabView) {
+                tabController?.UpdateControll(e.PropertyName);
+            }
+        }
+
+        protected override void Dispose(bool disposing) {
+            // The provider doubles as the disposed flag, so repeated Dispose calls skip the
+            // release.
+            if (disposing && dataProvider != null) {
+                dataProvider.Dispose();
+                dataProvider = null;
+                tabController?.Dispose();
+                if (Control != null) {
+                    Control.Adapter = null;
+                }
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
