@@ -6,17 +6,17 @@ namespace DevExpress.XamarinForms.DataForm {
     /// </summary>
     static class DataFormGroupItemMergeSettings {
         public static HashSet<string> MergePropertyNames = new HashSet<string>() {
-            nameof(DataFormGroupItem.AllowCollapse),
-            nameof(DataFormGroupItem.ContentPadding),
-            nameof(DataFormGroupItem.EditorHorizontalSpacing),
-            nameof(DataFormGroupItem.HeaderBackgroundColor),
-            nameof(DataFormGroupItem.ContentBackgroundColor),
-            nameof(DataFormGroupItem.HeaderFontAttributes),
-            nameof(DataFormGroupItem.HeaderTextColor),
-            nameof(DataFormGroupItem.HeaderFontFamily),
-            nameof(DataFormGroupItem.HeaderFontSize),
-            nameof(DataFormGroupItem.HeaderPadding),
-            nameof(DataFormGroupItem.IsHeaderVisible)
+            nameof(DataFormGroup.AllowCollapse),
+            nameof(DataFormGroup.ContentPadding),
+            nameof(DataFormGroup.EditorHorizontalSpacing),
+            nameof(DataFormGroup.HeaderBackgroundColor),
+            nameof(DataFormGroup.ContentBackgroundColor),
+            nameof(DataFormGroup.HeaderFontAttributes),
+            nameof(DataFormGroup.HeaderTextColor),
+            nameof(DataFormGroup.HeaderFontFamily),
+            nameof(DataFormGroup.HeaderFontSize),
+            nameof(DataFormGroup.HeaderPadding),
+            nameof(DataFormGroup.IsHeaderVisible)
         };
     }
 }

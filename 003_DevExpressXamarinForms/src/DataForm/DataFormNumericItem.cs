@@ -30,7 +30,7 @@ namespace DevExpress.XamarinForms.DataForm {
             get {
                 Type propertyType = GetActualPropertyType();
                 if(propertyType == typeof(decimal))
-                    return "{0:d}";
+                    return "{0:g}";
                 if(propertyType == typeof(float) || propertyType == typeof(double))
                     return "{0:f2}";
                 // Other types, such as int, get no format.

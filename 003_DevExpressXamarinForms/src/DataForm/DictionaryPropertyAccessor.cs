@@ -7,7 +7,8 @@ namespace DevExpress.XamarinForms.DataForm {
     /// default(T), and a write to a missing key is dropped instead of adding it.
     /// </summary>
     class DictionaryPropertyAccessor : PropertyAccessor {
-        public DictionaryPropertyAccessor(string propertyName) : base(typeof(IDictionary<string, object>), propertyName) {
+        public DictionaryPropertyAccessor(string propertyName, System.Type propertyType) : base(typeof(IDictionary<string, object>), propertyName) {
+            PropertyType = propertyType;
         }
 
         public override System.Type PropertyType { get; }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq.Expressions;
 using DevExpress.Compatibility.System.ComponentModel;
-using DevExpress.Data.Native;
 using DevExpress.XamarinForms.Core.Internal;
 
 namespace DevExpress.XamarinForms.DataForm
@@ -74,7 +73,7 @@ namespace DevExpress.XamarinForms.DataForm
                 if (dict.TryGetValue(formItem.FieldName, out val))
                 {
                     formItem.SourceObject = dataObject;
-                    formItem.PropertyAccessor = new DictionaryPropertyAccessor(formItem.FieldName);
+                    formItem.PropertyAccessor = new DictionaryPropertyAccessor(formItem.FieldName, val?.GetType());
                     formItem.CustomAttributes = TypeDescriptor.GetAttributes(val);
                 }
             }

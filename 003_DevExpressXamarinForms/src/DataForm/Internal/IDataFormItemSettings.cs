@@ -75,4 +75,19 @@ namespace DevExpress.XamarinForms.DataForm.Internal {
     public interface IDataFormCustomItemSettings : IDataFormItemSettings {
         View EditorView { get; }
     }
+
+    public interface IDataFormTextItemSettings : IDataFormItemSettings, IDataFormTextItemSettingsWithAffix {
+    }
+
+    public interface IDataFormNumericItemSettings : IDataFormItemSettings, IDataFormTextItemSettingsWithAffix {
+    }
+
+    public interface IDataFormPasswordItemSettings : IDataFormItemSettings, IDataFormTextItemSettingsBase {
+    }
+
+    public interface IDataFormTimeItemSettings : IDataFormItemSettings, IDataFormTextItemSettingsBase {
+    }
+
+    public interface IDataFormCheckboxItemSettings : IDataFormBoolItemSettings {
+    }
 }

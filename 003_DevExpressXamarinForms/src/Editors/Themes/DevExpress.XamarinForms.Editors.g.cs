@@ -41,7 +41,7 @@ namespace DevExpress.XamarinForms.Editors.Themes {
             filledTrigger.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBorderThicknessProperty, "DXEditBaseDisabledFilledBorderThickness"));
             editBaseStyle.Triggers.Add(filledTrigger);
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultBackgroundColorProperty, "DXEditBaseOutlinedBackgroundColor"));
-            editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBackgroundColorProperty, "DXEditBaseDisabledBackgroundColor"));
+            editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBackgroundColorProperty, "DXEditBaseDisabledOutlinedBackgroundColor"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBorderThicknessProperty, "DXEditBaseDisabledOutlinedBorderThickness"));
             editBaseStyle.Setters.Add(TemplatedParentSetter(VisualElement.BackgroundColorProperty, "DXDefaultBackgroundColor"));
             editBaseStyle.Setters.Add(TemplatedParentSetter(EditBase.DisabledBackgroundColorProperty, "DXDefaultDisabledBackgroundColor"));

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace DevExpress.XamarinForms.Editors.Themes {
-	[XamlFilePath("Themes/EditorsStyles.xaml")]
 	public partial class EditorsStyles : ResourceDictionary {
 	}
 }
