@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace DevExpress.XamarinForms.Navigation.Themes {
-    [XamlFilePath("Themes/DarkTheme.xaml")]
     public partial class DarkTheme : ResourceDictionary {
         public DarkTheme() {
             // Loads the XAML resources and styles; without it the dictionary stays empty.

@@ -147,7 +147,7 @@ namespace Navigation.XF.Droid {
 		protected override View WrapViewContentIntoContainer(VisualElement view) {
 			return WrapInContainer(view);
 		}
-		protected override TabViewTemplatedViewProviderBase<View, IVisualElementRenderer> CreateDataProvider(Element parent, DataTemplate contentTemplate, bool isContent) {
+		protected override DevExpress.XamarinForms.Core.TemplatedViewProviderBase<View, IVisualElementRenderer> CreateDataProvider(Element parent, DataTemplate contentTemplate, bool isContent) {
 			return new TabViewTemplatedViewProvider(parent, contentTemplate, isContent, nativeContext);
 		}
 

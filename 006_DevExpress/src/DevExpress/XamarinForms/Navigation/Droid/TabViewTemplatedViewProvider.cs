@@ -10,7 +10,7 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
     /// Builds tab content or header views from a DataTemplate and wraps each renderer in a
     /// RendererContainer for the native tab control.
     /// </summary>
-    class TabViewTemplatedViewProvider : TabViewTemplatedViewProviderBase<Android.Views.View, IVisualElementRenderer> {
+    class TabViewTemplatedViewProvider : DevExpress.XamarinForms.Core.TemplatedViewProviderBase<Android.Views.View, IVisualElementRenderer> {
 
          readonly Context context;
        
@@ -24,7 +24,7 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
             return Platform.CreateRendererWithContext(element, context);
         }
 
-        protected override Android.Views.View GetRendererContainer(IVisualElementRenderer renderer) {
+        protected override Android.Views.View GetNativeView(IVisualElementRenderer renderer) {
             return new RendererContainer(context, renderer);
         }
     }
