@@ -73,6 +73,7 @@ namespace Tests.Navigation {
             ITabs tabs = tabPage;
             Assert.Equal(new[] { "Home", "Inbox" }, tabPage.Items.Select(t => t.GetHeaderText()));
             Assert.Null(tabs.ItemsSource);
+            Assert.Same(tabPage, home.Parent);
             tabPage.SelectedItemIndex = 1;
             Assert.Same(tabPage.Items[1], tabPage.SelectedItem);
             Assert.Equal(1, tabs.GetIndex((TabItem)tabPage.SelectedItem));
