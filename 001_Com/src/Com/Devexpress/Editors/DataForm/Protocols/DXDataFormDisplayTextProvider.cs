@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Devexpress.Editors.DataForm.Protocols
+{
+	[global::Android.Runtime.Register ("com/devexpress/editors/dataForm/protocols/DXDataFormDisplayTextProvider", DoNotGenerateAcw=true)]
+	public abstract class DXDataFormDisplayTextProvider : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/editors/dataForm/protocols/DXDataFormDisplayTextProvider", typeof (DXDataFormDisplayTextProvider));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected DXDataFormDisplayTextProvider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

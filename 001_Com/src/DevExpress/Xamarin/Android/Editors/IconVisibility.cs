@@ -1,0 +1,7 @@
+namespace DevExpress.Xamarin.Android.Editors {
+	public enum IconVisibility {
+		Never,
+		Always,
+		Auto
+	}
+}
