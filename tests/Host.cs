@@ -1,13 +1,11 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Platform.Android;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests {
     /// <summary>
-    /// Plays the host app: Xamarin.Forms on the platform stand-in, with one Application whose
-    /// resources the themes are merged into.
+    /// Plays the host app: Xamarin.Forms started on the platform stand-in, with one Application
+    /// whose resources the themes are merged into.
     /// </summary>
     static class Host {
         static bool started;
@@ -19,8 +17,7 @@ namespace Tests {
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             if(!started) {
                 started = true;
-                Device.PlatformServices = new PlatformServices();
-                DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+                Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
             }
             if(Application.Current == null)
                 Application.Current = new Application();

@@ -83,8 +83,23 @@ namespace Xamarin.Forms.Platform.Android {
             }, null, interval, interval);
         }
 
+        /// <summary>
+        /// A view with a renderer is measured by it, in pixels of its context; one without takes
+        /// its size requests.
+        /// </summary>
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) {
-            return new SizeRequest(new Size(Math.Max(0, view.WidthRequest), Math.Max(0, view.HeightRequest)));
+            IVisualElementRenderer renderer = Platform.GetRenderer(view);
+            if(renderer == null)
+                return new SizeRequest(new Size(Math.Max(0, view.WidthRequest), Math.Max(0, view.HeightRequest)));
+            global::Android.Content.Context context = renderer.View.Context;
+            SizeRequest size = renderer.GetDesiredSize(MeasureSpec(context, widthConstraint), MeasureSpec(context, heightConstraint));
+            return new SizeRequest(new Size(context.FromPixels(size.Request.Width), context.FromPixels(size.Request.Height)));
+        }
+
+        static int MeasureSpec(global::Android.Content.Context context, double constraint) {
+            return double.IsPositiveInfinity(constraint)
+                ? global::Android.Views.View.MeasureSpec.MakeMeasureSpec(0, global::Android.Views.MeasureSpecMode.Unspecified)
+                : global::Android.Views.View.MeasureSpec.MakeMeasureSpec((int)context.ToPixels(constraint), global::Android.Views.MeasureSpecMode.AtMost);
         }
 
         class TimerTicker : Ticker {
