@@ -11,14 +11,6 @@ namespace Android.Graphics {
         }
 
         public static Color Transparent => new Color(0);
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
-
-        public int ToArgb() {
-            return argb;
-        }
 
         public static implicit operator int(Color color) {
             return color.argb;

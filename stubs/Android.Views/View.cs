@@ -1,7 +1,8 @@
 // Stand-in for android.view.View (the host): a view keeps its state in plain fields: its context,
-// parent, layout params, id, measured size and frame, padding, background, focus (with its event)
-// and its click and touch listeners. Measuring and laying out go through OnMeasure and OnLayout as
-// on Android; the process has one window, so one view at a time has the focus.
+// parent, layout params, id, measured size and frame, padding, background, focus (with its event),
+// its click and touch listeners and whether it is in the window. Measuring and laying out go
+// through OnMeasure and OnLayout as on Android; the process has one window (an activity's content
+// view and what is added to it), so one view at a time has the focus.
 using System;
 using System.Threading;
 using Android.Content;
@@ -16,6 +17,8 @@ namespace Android.Views {
         static View focused;
         Context context;
         int measuredWidth, measuredHeight;
+        IOnClickListener clickListener;
+        IOnTouchListener touchListener;
 
         public View(Context context) {
             this.context = context;
@@ -41,8 +44,7 @@ namespace Android.Views {
         public int MeasuredWidth => measuredWidth;
         public int MeasuredHeight => measuredHeight;
         public bool IsFocused => focused == this;
-        internal IOnClickListener ClickListener { get; private set; }
-        internal IOnTouchListener TouchListener { get; private set; }
+        public bool IsAttachedToWindow { get; private set; }
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
@@ -82,6 +84,14 @@ namespace Android.Views {
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) {
         }
 
+        internal virtual void DispatchAttachedToWindow() {
+            IsAttachedToWindow = true;
+            OnAttachedToWindow();
+        }
+
+        protected virtual void OnAttachedToWindow() {
+        }
+
         public void SetPadding(int left, int top, int right, int bottom) {
             PaddingLeft = left;
             PaddingTop = top;
@@ -94,11 +104,26 @@ namespace Android.Views {
         }
 
         public void SetOnClickListener(IOnClickListener l) {
-            ClickListener = l;
+            clickListener = l;
         }
 
         public void SetOnTouchListener(IOnTouchListener l) {
-            TouchListener = l;
+            touchListener = l;
+        }
+
+        /// <summary>
+        /// The user's tap: the click listener hears it.
+        /// </summary>
+        public bool PerformClick() {
+            clickListener?.OnClick(this);
+            return clickListener != null;
+        }
+
+        /// <summary>
+        /// The user's touch: the touch listener hears it first.
+        /// </summary>
+        public bool DispatchTouchEvent(MotionEvent e) {
+            return touchListener != null && touchListener.OnTouch(this, e);
         }
 
         public virtual bool OnCheckIsTextEditor() {

@@ -30,11 +30,19 @@ namespace Android.Views {
                 throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
             children.Add(child);
             child.Parent = this;
+            if(IsAttachedToWindow)
+                child.DispatchAttachedToWindow();
         }
 
         public void RemoveView(View view) {
             if(children.Remove(view))
                 view.Parent = null;
+        }
+
+        internal override void DispatchAttachedToWindow() {
+            base.DispatchAttachedToWindow();
+            foreach(View child in children)
+                child.DispatchAttachedToWindow();
         }
 
         public void SetClipToPadding(bool clipToPadding) {

@@ -34,7 +34,7 @@ namespace Xamarin.Forms.Platform.Android {
 
         public TElement Element { get; private set; }
         VisualElement IVisualElementRenderer.Element => Element;
-        public global::Android.Views.View View => this;
+        global::Android.Views.View IVisualElementRenderer.View => this;
 
         void IVisualElementRenderer.SetElement(VisualElement element) {
             SetElement((TElement)element);
