@@ -66,12 +66,10 @@ namespace Java.Interop {
         /// The Java class a managed type stands for: the nearest registered one.
         /// </summary>
         static string ClassOf(Type type) {
-            for(; type != null; type = type.BaseType) {
-                RegisterAttribute register = type.GetCustomAttribute<RegisterAttribute>(false);
-                if(register != null)
-                    return register.Name;
-            }
-            return "java/lang/Object";
+            RegisterAttribute register;
+            while((register = type.GetCustomAttribute<RegisterAttribute>(false)) == null)
+                type = type.BaseType;
+            return register.Name;
         }
 
         internal void Bind(IJavaPeerable value) {
