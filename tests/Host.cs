@@ -17,6 +17,8 @@ namespace Tests {
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             if(!started) {
                 started = true;
+                // Loads the renderers' assembly, so that Forms.Init registers its renderers.
+                _ = typeof(DevExpress.XamarinForms.Editors.Android.DisplayTextProvider);
                 Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
             }
             if(Application.Current == null)

@@ -1,4 +1,5 @@
 using DevExpress.XamarinForms.Core;
+using DevExpress.Xamarin.Android.Editors;
 using System.ComponentModel;
 using Android.Content;
 using Android.Views;
@@ -159,16 +160,16 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Controller.SetValueFromRenderer(EditBase.DisplayTextPropertyKey, Control.DisplayText);
 			});
 			// Any native reason that is not mapped falls back to TextPropertyChanged.
-			var reason = AutoCompleteEditTextChangeReason.TextPropertyChanged;
+			var reason = AutoCompleteEditTextChangeReason.ProgrammaticChange;
 			switch(e.Reason) {
 				case Xamarin.Android.Editors.AutoCompleteTextChangeReason.UserInput:
 					reason = AutoCompleteEditTextChangeReason.UserInput;
 					break;
 				case Xamarin.Android.Editors.AutoCompleteTextChangeReason.SuggestionsItemSelected:
-					reason = AutoCompleteEditTextChangeReason.SuggestionsItemSelected;
+					reason = AutoCompleteEditTextChangeReason.SuggestionChosen;
 					break;
 				case Xamarin.Android.Editors.AutoCompleteTextChangeReason.Programmatically:
-					reason = AutoCompleteEditTextChangeReason.TextPropertyChanged;
+					reason = AutoCompleteEditTextChangeReason.ProgrammaticChange;
 					break;
 			}
 			Controller.SendTextChanged(reason);
@@ -299,7 +300,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Element.NativeSizeChanged();
 		}
 		void UpdateLoadingProgressMode() {
-			Control.ManageLoadingAutomatically = Element.LoadingProgressMode == LoadingProgressMode.Automatic;
+			Control.ManageLoadingAutomatically = Element.LoadingProgressMode == LoadingProgressMode.Auto;
 		}
 		void UpdateDropDownItemFont() {
 			global::Xamarin.Forms.Font font = FontBuilder.CreateFont(Element.DropDownItemFontAttributes, Element.DropDownItemFontFamily, Element.DropDownItemFontSize);

@@ -307,9 +307,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		public static Xamarin.Android.Editors.CheckBoxPosition ToNative(this CheckBoxPosition value) {
 			switch(value) {
-				case CheckBoxPosition.Left:
+				case CheckBoxPosition.Start:
 					return Xamarin.Android.Editors.CheckBoxPosition.Left;
-				case CheckBoxPosition.Right:
+				case CheckBoxPosition.End:
 					return Xamarin.Android.Editors.CheckBoxPosition.Right;
 				case CheckBoxPosition.Top:
 					return Xamarin.Android.Editors.CheckBoxPosition.Top;
@@ -326,8 +326,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		public static GravityFlags GetCheckboxGravity(CheckBoxPosition position, TextAlignment alignment) {
 			GravityFlags positionGravity, alignmentGravity;
 			switch(position) {
-				case CheckBoxPosition.Left:
-				case CheckBoxPosition.Right:
+				case CheckBoxPosition.Start:
+				case CheckBoxPosition.End:
 					positionGravity = GravityFlags.Start;
 					switch(alignment) {
 						case TextAlignment.Start:

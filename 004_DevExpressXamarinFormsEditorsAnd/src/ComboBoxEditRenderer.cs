@@ -287,7 +287,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// fixed size.
         /// </summary>
         void UpdateDropDownItemFont() {
-            var font = Core.FontBuilder.CreateFont(Element.DropDownItemFontAttributes, Element.DropDownItemFontFamily, Element.DropDownItemFontSize);
+            var font = FontBuilder.CreateFont(Element.DropDownItemFontAttributes, Element.DropDownItemFontFamily, Element.DropDownItemFontSize);
             if (font == global::Xamarin.Forms.Font.Default) {
                 adapter.ItemTypeface = null;
                 adapter.ItemTextSize = null;

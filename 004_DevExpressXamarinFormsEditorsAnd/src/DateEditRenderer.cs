@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Android.Content;
 using DevExpress.XamarinForms.Core;
-using DevExpress.Xamarin.Android.Common;
 using DevExpress.Xamarin.Android.Editors;
 using Xamarin.Forms;
 using Xamarin.Forms.Shapes;

@@ -498,10 +498,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		void UpdateBorderMode() {
 			switch(Element.BoxMode) {
-				case BoxMode.Standard:
+				case BoxMode.Outlined:
 					Control.BorderMode = DevExpress.Xamarin.Android.Editors.BorderMode.Outline;
 					break;
-				case BoxMode.Outline:
+				case BoxMode.Filled:
 					Control.BorderMode = DevExpress.Xamarin.Android.Editors.BorderMode.Filled;
 					break;
 				default:

@@ -8,9 +8,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using DevExpress.XamarinForms.Core;
-using DevExpress.Xamarin.Android.Common;
 using DevExpress.Xamarin.Android.Editors;
-using DevExpress.Xamarin.Android.Editors.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Shapes;
 using Xamarin.Forms.Platform.Android;
@@ -402,6 +400,14 @@ namespace DevExpress.XamarinForms.Editors.Android {
             }
             // Thrown for values outside the three known alignments, such as a cast integer.
             throw new NotImplementedException(string.Format("Unexpected UpDownIconAlignment: {0}", alignment));
+        }
+
+        public static DevExpress.Xamarin.Android.Editors.IconVisibility ToAndroid(this XamarinForms.Editors.IconVisibility visibility) {
+            return (DevExpress.Xamarin.Android.Editors.IconVisibility)Enum.Parse(typeof(DevExpress.Xamarin.Android.Editors.IconVisibility), visibility.ToString());
+        }
+
+        public static DevExpress.Xamarin.Android.Editors.CornerMode ToAndroid(this XamarinForms.Editors.CornerMode mode) {
+            return (DevExpress.Xamarin.Android.Editors.CornerMode)Enum.Parse(typeof(DevExpress.Xamarin.Android.Editors.CornerMode), mode.ToString());
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DevExpress.XamarinForms.Editors;
 using DevExpress.XamarinForms.Core;
-using DevExpress.XamarinForms.Core.Native;
 using DevExpress.Xamarin.Android.Editors;
 using Android.Runtime;
 using Android.Content;
@@ -81,7 +80,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Element.NativeSizeChanged();
 		}
 		void UpdateLimitTextByMaxCharacterCount() {
-			Control.LimitTextByCharactersCount = Element.MaxCharacterCountOverflowMode == OverflowMode.Disable;
+			Control.LimitTextByCharactersCount = Element.MaxCharacterCountOverflowMode == OverflowMode.LimitInput;
 		}
 		void UpdateReadOnly() {
 			Control.ReadOnly = Element.IsReadOnly;

@@ -108,13 +108,13 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		void UpdateTimeFormatMode() {
 			switch(Element.TimeFormatMode) {
-				case TimeFormatMode.Time:
+				case TimeFormatMode.HourFormat12:
 					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Time;
 					break;
-				case TimeFormatMode.Stopwatch:
+				case TimeFormatMode.HourFormat24:
 					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Stopwatch;
 					break;
-				case TimeFormatMode.Duration:
+				case TimeFormatMode.Auto:
 					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Duration;
 					break;
 			}

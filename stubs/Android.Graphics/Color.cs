@@ -12,6 +12,10 @@ namespace Android.Graphics {
 
         public static Color Transparent => new Color(0);
 
+        public int ToArgb() {
+            return argb;
+        }
+
         public static implicit operator int(Color color) {
             return color.argb;
         }

@@ -1,8 +1,24 @@
-// Stand-in for android.text's editable text and transformation method (the host).
+// Stand-in for android.text's input types, editable text and transformation method (the host).
 using Android.Runtime;
 using Java.Lang;
 
 namespace Android.Text {
+    [System.Flags]
+    public enum InputTypes {
+        Null = 0,
+        ClassText = 1,
+        ClassNumber = 2,
+        ClassPhone = 3,
+        ClassDatetime = 4,
+        NumberFlagDecimal = 8192,
+        NumberFlagSigned = 4096,
+        TextFlagCapSentences = 16384,
+        TextFlagAutoCorrect = 32768,
+        TextFlagNoSuggestions = 524288,
+        TextVariationEmailAddress = 32,
+        TextVariationUri = 16
+    }
+
     [Register("android/text/Editable")]
     public interface IEditable : ICharSequence {
     }

@@ -8,7 +8,9 @@ using System.Threading;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
+using Android.OS;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Android.Views {
     [Register("android/view/View", DoNotGenerateAcw = true)]
@@ -27,7 +29,10 @@ namespace Android.Views {
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) {
         }
 
-        public Context Context => context;
+        /// <summary>
+        /// The context the view was made with, also by a binding's Java constructor.
+        /// </summary>
+        public Context Context => context ?? GetObject<Context>(JavaObject.Get(Handle)?.Fields.TryGetValue("Context", out object value) == true ? ((JavaObject)value).Handle : IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public int Id { get; set; }
@@ -45,6 +50,10 @@ namespace Android.Views {
         public int MeasuredHeight => measuredHeight;
         public bool IsFocused => focused == this;
         public bool IsAttachedToWindow { get; private set; }
+        /// <summary>
+        /// The host's window has no token of a window manager.
+        /// </summary>
+        public IBinder WindowToken => null;
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
@@ -158,6 +167,28 @@ namespace Android.Views {
         [Register("android/view/View$OnClickListener")]
         public interface IOnClickListener : IJavaObject {
             void OnClick(View v);
+        }
+
+        /// <summary>
+        /// The click listener a binding's click event installs; it raises the event's handlers.
+        /// </summary>
+        [Register("mono/android/view/View_OnClickListenerImplementor")]
+        public sealed class IOnClickListenerImplementor : Java.Lang.Object, IOnClickListener {
+            readonly object sender;
+
+            public IOnClickListenerImplementor(object sender) {
+                this.sender = sender;
+            }
+
+            public EventHandler Handler;
+
+            public void OnClick(View v) {
+                Handler?.Invoke(sender, EventArgs.Empty);
+            }
+
+            public static bool __IsEmpty(IOnClickListenerImplementor value) {
+                return value.Handler == null;
+            }
         }
 
         [Register("android/view/View$OnTouchListener")]

@@ -14,6 +14,14 @@ namespace Java.Interop {
         static readonly Dictionary<IntPtr, JavaObject> objects = new Dictionary<IntPtr, JavaObject>();
         static readonly Dictionary<string, JavaObject> classes = new Dictionary<string, JavaObject>();
         static readonly List<string> methods = new List<string>();
+        /// <summary>
+        /// The native libraries' classes whose work the bridge does itself, by Java class name.
+        /// </summary>
+        static readonly Dictionary<string, JavaEmulation> emulations = new Dictionary<string, JavaEmulation> {
+            { DataFormViewEmulation.ClassName, new DataFormViewEmulation() },
+            { DataFormViewEmulation.EditorItemClassName, new DataFormViewEmulation.EditorItem() },
+            { DataFormViewEmulation.EditorListenerClassName, new DataFormViewEmulation.EditorListener() }
+        };
         static long lastHandle;
 
         IJavaPeerable peer;
@@ -115,6 +123,8 @@ namespace Java.Interop {
         /// </summary>
         internal object Invoke(string member, object[] args) {
             string name = member.Substring(0, member.IndexOf('.'));
+            if(emulations.TryGetValue(ClassName, out JavaEmulation emulation) && emulation.Invoke(this, name, args, out object emulated))
+                return emulated;
             lock(Fields) {
                 string key;
                 if(args.Length > 0 && (key = After(name, "set")) != null)
@@ -130,6 +140,18 @@ namespace Java.Interop {
                     List(key).Clear();
             }
             return null;
+        }
+
+        /// <summary>
+        /// The Java constructor: an emulated class's keeps what its emulation needs; a view's keeps
+        /// its context.
+        /// </summary>
+        internal void Construct(string signature, object[] args) {
+            if(emulations.TryGetValue(ClassName, out JavaEmulation emulation) && emulation.Invoke(this, "<init>", args, out _))
+                return;
+            if(signature.StartsWith("(Landroid/content/Context;", StringComparison.Ordinal))
+                lock(Fields)
+                    Fields["Context"] = args[0];
         }
 
         List<object> List(string key) {
@@ -158,8 +180,14 @@ namespace Java.Interop {
             string member;
             lock(methods)
                 member = methods[(int)methodId - 1];
-            string signature = member.Substring(member.IndexOf('.') + 1);
-            object[] values = Decode(signature, args);
+            return Call(member, Decode(member.Substring(member.IndexOf('.') + 1), args));
+        }
+
+        /// <summary>
+        /// A call from the Java side with its arguments decoded: primitives as themselves,
+        /// references as JavaObject.
+        /// </summary>
+        public object Call(string member, params object[] values) {
             MethodInfo connector = peer != null && peer.GetType().GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw != true
                 ? Connector(peer.GetType(), member) : null;
             if(connector == null)
@@ -203,6 +231,9 @@ namespace Java.Interop {
                 switch(signature[i]) {
                     case 'Z': values.Add(arg.z); break;
                     case 'I': values.Add(arg.i); break;
+                    case 'J': values.Add(arg.j); break;
+                    case 'F': values.Add(arg.f); break;
+                    case 'C': values.Add(arg.c); break;
                     default:
                         i = signature.IndexOf(';', i);
                         values.Add(Get(arg.l));

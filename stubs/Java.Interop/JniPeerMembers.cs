@@ -11,6 +11,7 @@ namespace Java.Interop {
             ManagedPeerType = managedPeerType;
             InstanceMethods = new JniInstanceMethods();
             StaticMethods = new JniStaticMethods(JniPeerType);
+            StaticFields = new JniStaticFields(jniPeerTypeName);
             InstanceFields = new JniInstanceFields();
         }
 
@@ -18,6 +19,7 @@ namespace Java.Interop {
         public Type ManagedPeerType { get; }
         public JniInstanceMethods InstanceMethods { get; }
         public JniStaticMethods StaticMethods { get; }
+        public JniStaticFields StaticFields { get; }
         public JniInstanceFields InstanceFields { get; }
 
         static unsafe object Invoke(IntPtr target, string encodedMember, JniArgumentValue* parameters) {
@@ -38,6 +40,7 @@ namespace Java.Interop {
             }
 
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) {
+                JavaObject.Get(self.PeerReference.Handle).Construct(constructorSignature, JavaObject.Decode(constructorSignature, parameters));
             }
 
             unsafe object Invoke(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) {
@@ -52,6 +55,8 @@ namespace Java.Interop {
             public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is true;
             public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is int value ? value : 0;
             public unsafe int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is int value ? value : 0;
+            public unsafe float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is float value ? value : 0;
+            public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is long value ? value : 0;
             public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
             public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
             public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
@@ -69,6 +74,28 @@ namespace Java.Interop {
 
             public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) {
                 return Reference(Invoke(type.PeerReference.Handle, encodedMember, parameters));
+            }
+        }
+
+        /// <summary>
+        /// Static fields are kept on the Java class object; an enum's constants are made the first
+        /// time they are read, as the class's initialiser makes them.
+        /// </summary>
+        public sealed class JniStaticFields {
+            readonly string className;
+
+            internal JniStaticFields(string className) {
+                this.className = className;
+            }
+
+            public JniObjectReference GetObjectValue(string encodedMember) {
+                JavaObject type = JavaObject.Class(className);
+                string name = encodedMember.Substring(0, encodedMember.IndexOf('.'));
+                lock(type.Fields) {
+                    if(!type.Fields.TryGetValue(name, out object value))
+                        type.Fields[name] = value = JavaObject.Get(JavaObject.New(className, null, name));
+                    return Reference(value);
+                }
             }
         }
 
@@ -118,6 +145,9 @@ namespace Java.Interop {
     public struct JniArgumentValue {
         [FieldOffset(0)] internal bool z;
         [FieldOffset(0)] internal int i;
+        [FieldOffset(0)] internal long j;
+        [FieldOffset(0)] internal float f;
+        [FieldOffset(0)] internal char c;
         [FieldOffset(0)] internal IntPtr l;
 
         public JniArgumentValue(bool value) : this() {
@@ -126,6 +156,18 @@ namespace Java.Interop {
 
         public JniArgumentValue(int value) : this() {
             i = value;
+        }
+
+        public JniArgumentValue(long value) : this() {
+            j = value;
+        }
+
+        public JniArgumentValue(float value) : this() {
+            f = value;
+        }
+
+        public JniArgumentValue(char value) : this() {
+            c = value;
         }
 
         public JniArgumentValue(IntPtr value) : this() {

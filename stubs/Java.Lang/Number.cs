@@ -34,6 +34,15 @@ namespace Java.Lang {
         }
     }
 
+    [Register("java/lang/Float", DoNotGenerateAcw = true)]
+    public sealed class Float : Number {
+        public Float(float value) : base(JavaObject.New("java/lang/Float", typeof(Float), value), JniHandleOwnership.TransferLocalRef) {
+        }
+
+        internal Float(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) {
+        }
+    }
+
     [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
     public sealed class Boolean : Object {
         public Boolean(bool value) : base(JavaObject.New("java/lang/Boolean", typeof(Boolean), value), JniHandleOwnership.TransferLocalRef) {

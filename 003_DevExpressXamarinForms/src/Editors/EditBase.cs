@@ -79,6 +79,10 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty ClearIconCommandProperty = BindingUtils.Instance.CreateBindableProperty<EditBase, ICommand>(e => e.ClearIconCommand);
         public static readonly BindableProperty ClearIconCommandParameterProperty = BindingUtils.Instance.CreateBindableProperty<EditBase, object>(e => e.ClearIconCommandParameter);
         public static readonly BindableProperty AllowAnimationProperty = BindingUtils.Instance.CreateBindableProperty<EditBase, bool>(e => e.AllowAnimation, true);
+        internal static readonly BindablePropertyKey DisplayTextPropertyKey = BindableProperty.CreateReadOnly(nameof(DisplayText), typeof(string), typeof(EditBase), null);
+        public static readonly BindableProperty DisplayTextProperty = DisplayTextPropertyKey.BindableProperty;
+        static readonly BindablePropertyKey BoxMarginPropertyKey = BindableProperty.CreateReadOnly(nameof(BoxMargin), typeof(Thickness), typeof(EditBase), default(Thickness));
+        public static readonly BindableProperty BoxMarginProperty = BoxMarginPropertyKey.BindableProperty;
 
         /// <summary>
         /// The theme's background, disabled background and disabled border thickness for the
@@ -351,6 +355,20 @@ namespace DevExpress.XamarinForms.Editors {
         public bool AllowAnimation {
             get { return (bool)GetValue(AllowAnimationProperty); }
             set { SetValue(AllowAnimationProperty, value); }
+        }
+        /// <summary>
+        /// The text the native editor shows for the value (formatted while not focused).
+        /// </summary>
+        public string DisplayText {
+            get { return (string)GetValue(DisplayTextProperty); }
+        }
+        /// <summary>
+        /// The space, in device-independent units, that the native editor keeps around its box
+        /// for the label and the texts below it.
+        /// </summary>
+        public Thickness BoxMargin {
+            get { return (Thickness)GetValue(BoxMarginProperty); }
+            internal set { SetValue(BoxMarginPropertyKey, value); }
         }
         internal Color DXDefaultBackgroundColor {
             get { return (Color)GetValue(DXDefaultBackgroundColorProperty); }

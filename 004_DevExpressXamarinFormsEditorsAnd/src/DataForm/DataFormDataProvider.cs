@@ -14,9 +14,7 @@ using XFView = Xamarin.Forms.View;
 using DevExpress.XamarinForms.Core;
 using DevExpress.XamarinForms.DataForm.Internal;
 using AView = global::Android.Views.View;
-using Com.Devexpress.Editors.Forms;
 using Android.Graphics;
-using Com.Devexpress.Editors.Shared;
 
 using DevExpress.XamarinForms.Core.Android;
 
@@ -220,17 +218,16 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         }
 
         /// <summary>
-        /// The names do not map one to one. OnPropertyChanged maps to Manual,
-        /// OnPropertyChangeCompleted maps to LostFocus, and OnTextChanged maps to Input. Any other
+        /// Manually maps to Manual, LostFocus to LostFocus and PropertyChanged to Input. Any other
         /// value throws.
         /// </summary>
         Com.Devexpress.Editors.DataForm.Protocols.CommitMode convert(CommitMode commitMode) {
             switch(commitMode) {
-                case CommitMode.OnPropertyChanged:
+                case CommitMode.Manually:
                     return Com.Devexpress.Editors.DataForm.Protocols.CommitMode.Manual;
-                case CommitMode.OnPropertyChangeCompleted:
+                case CommitMode.LostFocus:
                     return Com.Devexpress.Editors.DataForm.Protocols.CommitMode.LostFocus;
-                case CommitMode.OnTextChanged:
+                case CommitMode.PropertyChanged:
                     return Com.Devexpress.Editors.DataForm.Protocols.CommitMode.Input;
                 default:
                     throw new System.NotImplementedException(commitMode.ToString());

@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using DevExpress.XamarinForms.Editors;
 using DataFormView = DevExpress.Xamarin.Android.Editors.DataFormView;
+using LayoutAlignment = Xamarin.Forms.LayoutAlignment;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm {
     class DataFormRenderer : ViewRenderer<DevExpress.XamarinForms.DataForm.DataFormView, DevExpress.Xamarin.Android.Editors.DataFormView>, IOnDataFromChangedListener {

@@ -163,30 +163,31 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         }
 
         /// <summary>
-        /// Maps only Manual, LostFocus and Input; any other value throws NotImplementedException.
+        /// Maps only Manual(ly), LostFocus and Input (PropertyChanged); any other value throws
+        /// NotImplementedException.
         /// </summary>
         CommitMode convert(NativeCommitMode commitMode) {
             if (commitMode == NativeCommitMode.Manual) {
-                return CommitMode.Manual;
+                return CommitMode.Manually;
             }
             if (commitMode == NativeCommitMode.LostFocus) {
                 return CommitMode.LostFocus;
             }
             if (commitMode == NativeCommitMode.Input) {
-                return CommitMode.Input;
+                return CommitMode.PropertyChanged;
             }
 
             throw new NotImplementedException();
         }
 
         NativeCommitMode convert(CommitMode commitMode) {
-            if (commitMode == CommitMode.Manual) {
+            if (commitMode == CommitMode.Manually) {
                 return NativeCommitMode.Manual;
             }
             if (commitMode == CommitMode.LostFocus) {
                 return NativeCommitMode.LostFocus;
             }
-            if (commitMode == CommitMode.Input) {
+            if (commitMode == CommitMode.PropertyChanged) {
                 return NativeCommitMode.Input;
             }
             throw new NotImplementedException();

@@ -7,6 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using DevExpress.XamarinForms.Editors.Android.DataForm.Editors;
 using Android.Runtime;
+using LayoutAlignment = Xamarin.Forms.LayoutAlignment;
 using DevExpress.XamarinForms.DataForm.Internal;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm {

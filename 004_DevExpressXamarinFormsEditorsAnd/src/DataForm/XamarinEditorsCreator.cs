@@ -2,6 +2,7 @@ using Com.Devexpress.Editors.DataForm.Protocols;
 using DevExpress.XamarinForms.DataForm;
 using DevExpress.XamarinForms.Editors.Android.DataForm.Editors;
 using Xamarin.Forms;
+using EditorType = Com.Devexpress.Editors.DataForm.Protocols.EditorType;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm {
     /// <summary>

@@ -17,6 +17,15 @@ namespace Android.Graphics.Drawables {
         public Color Color { get; }
     }
 
+    [Register("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw = true)]
+    public class BitmapDrawable : Drawable {
+        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) {
+            Bitmap = bitmap;
+        }
+
+        public Bitmap Bitmap { get; }
+    }
+
     [Register("android/graphics/drawable/StateListDrawable", DoNotGenerateAcw = true)]
     public class StateListDrawable : Drawable {
         public List<KeyValuePair<int[], Drawable>> States { get; } = new List<KeyValuePair<int[], Drawable>>();

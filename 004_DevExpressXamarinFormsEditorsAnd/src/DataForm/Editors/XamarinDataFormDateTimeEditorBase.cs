@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Views;
 using Com.Devexpress.Editors.DataForm.Protocols;
 using DevExpress.XamarinForms.DataForm;
+using DevExpress.XamarinForms.DataForm.Internal;
 using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {

@@ -127,6 +127,22 @@ namespace DevExpress.Xamarin.Android.Editors {
 			}
 		}
 
+		/// <summary>
+		/// The cursor stands at the end the user moved; the selection runs between the two ends
+		/// whichever comes first.
+		/// </summary>
+		public int CursorPosition {
+			get { return selEnd; }
+		}
+
+		public int SelectionStart {
+			get { return Math.Min (selStart, selEnd); }
+		}
+
+		public int SelectionLength {
+			get { return Math.Abs (selEnd - selStart); }
+		}
+
 		public SelectionChangedEventArgs (int selStart, int selEnd) 
 		{
 			this.selStart = selStart;

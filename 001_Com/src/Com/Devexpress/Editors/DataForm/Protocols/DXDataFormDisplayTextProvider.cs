@@ -21,5 +21,22 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		}
 
 		protected DXDataFormDisplayTextProvider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		/// <summary>
+		/// The display format the form's provider gives for the editor.
+		/// </summary>
+		public unsafe string DisplayFormat {
+			[Register ("getDisplayFormat", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getDisplayFormat.()Ljava/lang/String;";
+				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
+				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+	}
+
+	[global::Android.Runtime.Register ("com/devexpress/editors/dataForm/protocols/DXDataFormDisplayTextProvider", DoNotGenerateAcw=true)]
+	internal class DXDataFormDisplayTextProviderInvoker : DXDataFormDisplayTextProvider {
+		public DXDataFormDisplayTextProviderInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }

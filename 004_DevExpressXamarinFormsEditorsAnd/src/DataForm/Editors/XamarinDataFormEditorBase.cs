@@ -1,0 +1,131 @@
+using System;
+using Android.Content;
+using Com.Devexpress.Editors.DataForm.Protocols;
+using DevExpress.XamarinForms.DataForm;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
+    /// <summary>
+    /// An editor of the native data form shown by a Forms editor: the editor's renderer, in a
+    /// RendererContainer, is the item's view. The settings the form gives reach the Forms editor
+    /// through ConfigureEditor.
+    /// </summary>
+    abstract class XamarinDataFormEditorBase<TXFEditor, TEdtiorType> : DXDataFormEditorItem
+        where TXFEditor : global::Xamarin.Forms.View
+        where TEdtiorType : global::Android.Views.View {
+        protected TXFEditor XFEditor { get; }
+        protected TEdtiorType NativeView { get; }
+
+        protected XamarinDataFormEditorBase(Context context, DataFormView dataForm) : base((global::Android.Views.View)null) {
+            XFEditor = Activator.CreateInstance<TXFEditor>();
+            XFEditor.Parent = dataForm;
+            NativeView = (TEdtiorType)(global::Android.Views.View)new RendererContainer(context, Platform.CreateRendererWithContext(XFEditor, context));
+            View = NativeView;
+        }
+
+        public override void Configure(Java.Lang.Object settings) {
+            ConfigureEditor(settings);
+        }
+
+        protected abstract void ConfigureEditor(Java.Lang.Object settings);
+
+        /// <summary>
+        /// Tells the form that the user changed the editor's value.
+        /// </summary>
+        protected void RaiseValueChanged() {
+            EditorListener?.OnValueChanged(NativeView, Value);
+        }
+
+        protected override void Dispose(bool disposing) {
+            if(disposing)
+                XFEditor.Parent = null;
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>
+    /// The editors that edit a value as text: Text goes to and from the form as a Java string.
+    /// </summary>
+    class XamarinDataFormTextEditorBase<TXFEditor> : XamarinDataFormEditorBase<TXFEditor, RendererContainer>
+        where TXFEditor : TextEditBase {
+        public XamarinDataFormTextEditorBase(Context context, DataFormView dataForm) : base(context, dataForm) {
+            XFEditor.TextChanged += OnTextChanged;
+        }
+
+        public override Java.Lang.Object Value {
+            get { return XFEditor.Text; }
+            set { XFEditor.Text = value?.ToString(); }
+        }
+
+        void OnTextChanged(object sender, EventArgs e) {
+            RaiseValueChanged();
+        }
+
+        protected override void ConfigureEditor(Java.Lang.Object settings) {
+            if(settings is BaseSettingsItem item)
+                XFEditor.BoxMode = item.BoxMode;
+            if(settings is TextSettings text) {
+                XFEditor.LabelText = text.InplaceLabelText;
+                XFEditor.PlaceholderText = text.Placeholder;
+                XFEditor.Keyboard = text.Keyboard ?? Keyboard.Text;
+            }
+        }
+
+        protected override void Dispose(bool disposing) {
+            if(disposing)
+                XFEditor.TextChanged -= OnTextChanged;
+            base.Dispose(disposing);
+        }
+    }
+
+    class XamarinDataFormTextEdit : XamarinDataFormTextEditorBase<TextEdit> {
+        public XamarinDataFormTextEdit(Context context, DataFormView dataForm) : base(context, dataForm) {
+        }
+
+        protected override void ConfigureEditor(Java.Lang.Object settings) {
+            base.ConfigureEditor(settings);
+            if(settings is TextSettings text) {
+                XFEditor.Prefix = text.Prefix;
+                XFEditor.Suffix = text.Suffix;
+            }
+        }
+    }
+
+    class XamarinDataFormPasswordEdit : XamarinDataFormTextEditorBase<PasswordEdit> {
+        public XamarinDataFormPasswordEdit(Context context, DataFormView dataForm) : base(context, dataForm) {
+        }
+    }
+
+    class XamarinDataFormMultilineEdit : XamarinDataFormTextEditorBase<MultilineEdit> {
+        public XamarinDataFormMultilineEdit(Context context, DataFormView dataForm) : base(context, dataForm) {
+        }
+
+        protected override void ConfigureEditor(Java.Lang.Object settings) {
+            base.ConfigureEditor(settings);
+            if(settings is MultilineSettings multiline) {
+                XFEditor.MinLineCount = multiline.MinLineCount;
+                XFEditor.MaxLineCount = multiline.MaxLineCount;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A text editor with a mask (currency, percent and masked items), on the keyboard the kind of
+    /// value needs.
+    /// </summary>
+    class XamarinDataFormMaskedEdit : XamarinDataFormTextEdit {
+        readonly Keyboard keyboard;
+
+        public XamarinDataFormMaskedEdit(Context context, DataFormView dataForm, Keyboard keyboard) : base(context, dataForm) {
+            this.keyboard = keyboard;
+        }
+
+        protected override void ConfigureEditor(Java.Lang.Object settings) {
+            base.ConfigureEditor(settings);
+            XFEditor.Keyboard = keyboard;
+            if(settings is MaskSettings mask)
+                XFEditor.Mask = mask.Mask;
+        }
+    }
+}
