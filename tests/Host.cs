@@ -18,7 +18,7 @@ namespace Tests {
             if(!started) {
                 started = true;
                 // Loads the renderers' assembly, so that Forms.Init registers its renderers.
-                _ = typeof(DevExpress.XamarinForms.Editors.Android.DisplayTextProvider);
+                _ = typeof(DevExpress.XamarinForms.Editors.Android.DisplayTextProvider).Assembly;
                 Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
             }
             if(Application.Current == null)

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using DevExpress.XamarinForms.Editors;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using static Tests.Renderers.Jvm;
+using Droid = DevExpress.Xamarin.Android.Editors;
+
+namespace Tests.Renderers {
+    public class TextEditorsTests {
+        internal static TNative Render<TNative>(Xamarin.Forms.View element) where TNative : global::Android.Views.View {
+            var renderer = (IVisualElementRenderer)Platform.CreateRendererWithContext(element, Context);
+            return (TNative)((global::Android.Views.ViewGroup)renderer.View).GetChildAt(0);
+        }
+
+        [Fact]
+        public void TextEditShowsItsTextAndTakesTheUsersInput() {
+            Host.Start();
+            var edit = new TextEdit { Text = "abc", LabelText = "Name", BoxMode = BoxMode.Filled };
+            var native = Render<Droid.TextEdit>(edit);
+            Assert.Equal("abc", Field(native, "Text"));
+            Assert.Equal("Name", Field(native, "LabelText"));
+            Assert.Equal((int)Droid.BorderMode.Filled, Field(native, "BorderMode"));
+
+            Call((Java.Lang.Object)native.OnTextChangedListener, "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "abcd");
+            Assert.Equal("abcd", edit.Text);
+            edit.Text = "x";
+            Assert.Equal("x", Field(native, "Text"));
+        }
+
+        [Fact]
+        public void MultilineEnterBreaksTheLineWhereTextEditCompletes() {
+            Host.Start();
+            var completed = new List<object>();
+            var multiline = new MultilineEdit { MaxLineCount = 3 };
+            var text = new TextEdit();
+            multiline.Completed += (s, e) => completed.Add(s);
+            text.Completed += (s, e) => completed.Add(s);
+            var nativeMultiline = Render<Droid.MultilineEdit>(multiline);
+            var nativeText = Render<Droid.TextEdit>(text);
+            Assert.Equal(3, Field(nativeMultiline, "MaxLineCount"));
+
+            const string action = "onEditorAction.(Lcom/devexpress/editors/EditBase;ILandroid/view/KeyEvent;)Z";
+            var enter = new global::Android.Views.KeyEvent(global::Android.Views.KeyEventActions.Up, global::Android.Views.Keycode.Enter);
+            Assert.Equal(false, Call((Java.Lang.Object)nativeMultiline.OnEditActionListener, action, nativeMultiline, 0, enter));
+            Assert.Equal(true, Call((Java.Lang.Object)nativeText.OnEditActionListener, action, nativeText, 0, enter));
+            Assert.Equal(new object[] { text }, completed);
+        }
+
+        [Fact]
+        public void IconClicksComeBackFromTheNativeIcons() {
+            Host.Start();
+            var edit = new PasswordEdit { PasswordIconVisibility = IconVisibility.Never };
+            var clicks = new List<string>();
+            edit.StartIconClicked += (s, e) => clicks.Add("start");
+            edit.ClearIconClicked += (s, e) => { clicks.Add("clear"); e.Handled = true; };
+            var native = Render<Droid.PasswordEdit>(edit);
+            Assert.Equal((int)Droid.IconVisibility.Never, Field(native, "PasswordIconVisibility"));
+            Assert.Null(Field(native, "EndIconClickedListener"));
+
+            const string click = "onHandledClick.(Landroid/view/View;)Z";
+            Assert.Equal(false, Call(Peer<Java.Lang.Object>(Of(native).Fields["StartIconClickedListener"]), click, native));
+            Assert.Equal(true, Call(Peer<Java.Lang.Object>(Of(native).Fields["ClearIconClickedListener"]), click, native));
+            Assert.Equal(new[] { "start", "clear" }, clicks);
+            edit.EndIconClicked += (s, e) => clicks.Add("end");
+            Assert.NotNull(Field(native, "EndIconClickedListener"));
+        }
+
+        [Fact]
+        public void NumericEditShowsItsValueAndParsesTheTypedText() {
+            Host.Start();
+            var edit = new NumericEdit { Value = 5, MaxValue = 10, AllowLooping = false };
+            var native = Render<Droid.NumericEdit>(edit);
+            Assert.Equal("5", Field(native, "Text"));
+            Assert.Equal(true, Field(native, "UpImageEnabled"));
+
+            Call(Peer<Java.Lang.Object>(Of(native).Fields["OnTextChangedListener"]), "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "10");
+            Assert.Equal(10m, edit.Value);
+            Assert.Equal(false, Field(native, "UpImageEnabled"));
+        }
+    }
+}
