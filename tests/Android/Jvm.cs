@@ -33,5 +33,12 @@ namespace Tests.Renderers {
         public static T Peer<T>(object javaObject) where T : class, IJavaObject {
             return global::Java.Lang.Object.GetObject<T>(((JavaObject)javaObject).Handle, JniHandleOwnership.DoNotTransfer);
         }
+
+        /// <summary>
+        /// The listener set on the object under a name.
+        /// </summary>
+        public static global::Java.Lang.Object Listener(IJavaObject target, string name) {
+            return Peer<global::Java.Lang.Object>(Of(target).Fields[name]);
+        }
     }
 }

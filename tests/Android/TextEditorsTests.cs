@@ -21,7 +21,7 @@ namespace Tests.Renderers {
             Assert.Equal("Name", Field(native, "LabelText"));
             Assert.Equal((int)Droid.BorderMode.Filled, Field(native, "BorderMode"));
 
-            Call((Java.Lang.Object)native.OnTextChangedListener, "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "abcd");
+            Call(native.OnTextChangedListener, "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "abcd");
             Assert.Equal("abcd", edit.Text);
             edit.Text = "x";
             Assert.Equal("x", Field(native, "Text"));
@@ -41,8 +41,8 @@ namespace Tests.Renderers {
 
             const string action = "onEditorAction.(Lcom/devexpress/editors/EditBase;ILandroid/view/KeyEvent;)Z";
             var enter = new global::Android.Views.KeyEvent(global::Android.Views.KeyEventActions.Up, global::Android.Views.Keycode.Enter);
-            Assert.Equal(false, Call((Java.Lang.Object)nativeMultiline.OnEditActionListener, action, nativeMultiline, 0, enter));
-            Assert.Equal(true, Call((Java.Lang.Object)nativeText.OnEditActionListener, action, nativeText, 0, enter));
+            Assert.Equal(false, Call(nativeMultiline.OnEditActionListener, action, nativeMultiline, 0, enter));
+            Assert.Equal(true, Call(nativeText.OnEditActionListener, action, nativeText, 0, enter));
             Assert.Equal(new object[] { text }, completed);
         }
 
@@ -58,8 +58,8 @@ namespace Tests.Renderers {
             Assert.Null(Field(native, "EndIconClickedListener"));
 
             const string click = "onHandledClick.(Landroid/view/View;)Z";
-            Assert.Equal(false, Call(Peer<Java.Lang.Object>(Of(native).Fields["StartIconClickedListener"]), click, native));
-            Assert.Equal(true, Call(Peer<Java.Lang.Object>(Of(native).Fields["ClearIconClickedListener"]), click, native));
+            Assert.Equal(false, Call(Listener(native, "StartIconClickedListener"), click, native));
+            Assert.Equal(true, Call(Listener(native, "ClearIconClickedListener"), click, native));
             Assert.Equal(new[] { "start", "clear" }, clicks);
             edit.EndIconClicked += (s, e) => clicks.Add("end");
             Assert.NotNull(Field(native, "EndIconClickedListener"));
@@ -73,7 +73,7 @@ namespace Tests.Renderers {
             Assert.Equal("5", Field(native, "Text"));
             Assert.Equal(true, Field(native, "UpImageEnabled"));
 
-            Call(Peer<Java.Lang.Object>(Of(native).Fields["OnTextChangedListener"]), "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "10");
+            Call(Listener(native, "OnTextChangedListener"), "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "10");
             Assert.Equal(10m, edit.Value);
             Assert.Equal(false, Field(native, "UpImageEnabled"));
         }

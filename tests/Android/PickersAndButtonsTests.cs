@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XamarinForms.Editors;
+using Xunit;
+using static Tests.Renderers.Jvm;
+using static Tests.Renderers.TextEditorsTests;
+using Droid = DevExpress.Xamarin.Android.Editors;
+
+namespace Tests.Renderers {
+    public class PickersAndButtonsTests {
+        static long JavaTime(DateTime local) {
+            return new DateTimeOffset(local).ToUnixTimeMilliseconds();
+        }
+
+        [Fact]
+        public void DateAndTimeEditsShowTheirValuesAndTakeThePickedOnes() {
+            Host.Start();
+            var date = new DateEdit { Date = new DateTime(2020, 5, 17) };
+            var time = new TimeEdit { TimeSpan = new TimeSpan(9, 30, 0) };
+            var nativeDate = Render<Droid.DateEdit>(date);
+            var nativeTime = Render<Droid.TimeEdit>(time);
+            Assert.Equal(JavaTime(new DateTime(2020, 5, 17)), Field(nativeDate, "Date"));
+            Assert.Equal(JavaTime(DateTime.Today.AddHours(9.5)), Field(nativeTime, "Time"));
+            Assert.NotNull(Field(nativeDate, "FragmentManager"));
+
+            var picked = new DateTime(2021, 1, 2, 0, 0, 0);
+            Call(Listener(nativeDate, "DateChangedListener"), "onDateChanged.(Lcom/devexpress/editors/DateEdit;Ljava/util/Date;IIIIII)V",
+                nativeDate, new Java.Util.Date(JavaTime(picked)), 2021, 0, 2, 0, 0, 0);
+            Assert.Equal(picked, date.Date);
+            var evening = new Java.Util.Date(JavaTime(DateTime.Today.AddHours(18.25)));
+            Call(nativeTime, "setTime.(Ljava/util/Date;)V", evening);
+            Call(Listener(nativeTime, "TimeChangedListener"), "onTimeChanged.(Lcom/devexpress/editors/TimeEdit;Ljava/util/Date;)V", nativeTime, evening);
+            Assert.Equal(new TimeSpan(18, 15, 0), time.TimeSpan);
+            Assert.Equal(DateTime.Today.AddHours(18.25), time.Time);
+        }
+
+        [Fact]
+        public void CheckEditShowsThreeStatesAndTakesTheUsersCheck() {
+            Host.Start();
+            var edit = new CheckEdit { IsChecked = null, Label = "Agree", CheckBoxPosition = CheckBoxPosition.End };
+            var native = Render<Droid.CheckEdit>(edit);
+            Assert.Equal((int)Droid.CheckEditValue.Indeterminate, Field(native, "Value"));
+            Assert.Equal("Agree", Field(native, "Label"));
+            Assert.Equal((int)Droid.CheckBoxPosition.Right, Field(native, "CheckboxPosition"));
+
+            Call(Listener(native, "Listener"), "onValueChanged.(Lcom/devexpress/editors/CheckEdit;I)V", native, (int)Droid.CheckEditValue.Checked);
+            Assert.True(edit.IsChecked);
+            edit.IsChecked = false;
+            Assert.Equal((int)Droid.CheckEditValue.Unchecked, Field(native, "Value"));
+        }
+
+        [Fact]
+        public void SimpleButtonShowsItsTextAndReportsTapsAndPresses() {
+            Host.Start();
+            var button = new SimpleButton { Text = "OK" };
+            var events = new List<string>();
+            button.Clicked += (s, e) => events.Add("clicked");
+            button.Pressed += (s, e) => events.Add("pressed");
+            button.Released += (s, e) => events.Add("released");
+            var native = Render<Droid.SimpleButton>(button);
+            Assert.Equal("OK", Field(native, "Text"));
+
+            native.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Down, 0, 0, 0));
+            native.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Up, 0, 0, 0));
+            native.PerformClick();
+            Assert.Equal(new[] { "pressed", "released", "clicked" }, events);
+        }
+    }
+}
