@@ -1,9 +1,10 @@
 // Stand-in for the native editors library's data form (com.devexpress.editors.DataFormView) with
 // the editor item and the editor listener it works with (the host). The form asks its provider for
 // groups, editors and values, makes each editor through its factory, configures it, gives it its
-// display format, its value and a listener; an edited value is validated (validateValue) and posted (postValue) as
-// the form's validation and commit modes say: on every input, when the editor loses focus, or on
-// validate() and commit(). The form shows a validation error at its editor (the item's "Error").
+// display format, its value and a listener; an edited value is validated (validateValue) and
+// posted (postValue) as the form's validation and commit modes say: on every input, when the
+// editor loses focus, or on validate() and commit(). The form shows a validation error at its
+// editor (the item's "Error").
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
