@@ -81,8 +81,6 @@ namespace Android.Runtime {
     public struct JValue {
         [FieldOffset(0)] internal bool z;
         [FieldOffset(0)] internal int i;
-        [FieldOffset(0)] internal long j;
-        [FieldOffset(0)] internal float f;
         [FieldOffset(0)] internal IntPtr l;
 
         public JValue(bool value) : this() {
@@ -91,14 +89,6 @@ namespace Android.Runtime {
 
         public JValue(int value) : this() {
             i = value;
-        }
-
-        public JValue(long value) : this() {
-            j = value;
-        }
-
-        public JValue(float value) : this() {
-            f = value;
         }
 
         public JValue(IntPtr value) : this() {

@@ -5,11 +5,9 @@ using Java.Lang;
 namespace Android.Text {
     [System.Flags]
     public enum InputTypes {
-        Null = 0,
         ClassText = 1,
         ClassNumber = 2,
         ClassPhone = 3,
-        ClassDatetime = 4,
         NumberFlagDecimal = 8192,
         NumberFlagSigned = 4096,
         TextFlagCapSentences = 16384,

@@ -231,7 +231,6 @@ namespace Java.Interop {
                 switch(signature[i]) {
                     case 'Z': values.Add(arg.z); break;
                     case 'I': values.Add(arg.i); break;
-                    case 'J': values.Add(arg.j); break;
                     case 'F': values.Add(arg.f); break;
                     case 'C': values.Add(arg.c); break;
                     default:

@@ -56,7 +56,6 @@ namespace Java.Interop {
             public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is int value ? value : 0;
             public unsafe int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is int value ? value : 0;
             public unsafe float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is float value ? value : 0;
-            public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters) is long value ? value : 0;
             public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
             public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
             public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference(Invoke(encodedMember, self, parameters));
@@ -145,7 +144,6 @@ namespace Java.Interop {
     public struct JniArgumentValue {
         [FieldOffset(0)] internal bool z;
         [FieldOffset(0)] internal int i;
-        [FieldOffset(0)] internal long j;
         [FieldOffset(0)] internal float f;
         [FieldOffset(0)] internal char c;
         [FieldOffset(0)] internal IntPtr l;
@@ -156,10 +154,6 @@ namespace Java.Interop {
 
         public JniArgumentValue(int value) : this() {
             i = value;
-        }
-
-        public JniArgumentValue(long value) : this() {
-            j = value;
         }
 
         public JniArgumentValue(float value) : this() {

@@ -36,9 +36,6 @@ namespace Java.Lang {
 
     [Register("java/lang/Float", DoNotGenerateAcw = true)]
     public sealed class Float : Number {
-        public Float(float value) : base(JavaObject.New("java/lang/Float", typeof(Float), value), JniHandleOwnership.TransferLocalRef) {
-        }
-
         internal Float(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) {
         }
     }

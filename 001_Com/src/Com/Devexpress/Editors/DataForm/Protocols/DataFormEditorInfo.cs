@@ -37,12 +37,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe string FieldName {
-			[Register ("getFieldName", "()Ljava/lang/String;", "")]
-			get {
-				const string __id = "getFieldName.()Ljava/lang/String;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setFieldName", "(Ljava/lang/String;)V", "")]
 			set {
 				const string __id = "setFieldName.(Ljava/lang/String;)V";
@@ -58,12 +52,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe global::Com.Devexpress.Editors.DataForm.Protocols.EditorType Type {
-			[Register ("getType", "()Lcom/devexpress/editors/dataForm/protocols/EditorType;", "")]
-			get {
-				const string __id = "getType.()Lcom/devexpress/editors/dataForm/protocols/EditorType;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.DataForm.Protocols.EditorType> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setType", "(Lcom/devexpress/editors/dataForm/protocols/EditorType;)V", "")]
 			set {
 				const string __id = "setType.(Lcom/devexpress/editors/dataForm/protocols/EditorType;)V";
@@ -104,12 +92,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe global::Com.Devexpress.Editors.DataForm.Protocols.CommitMode CommitMode {
-			[Register ("getCommitMode", "()Lcom/devexpress/editors/dataForm/protocols/CommitMode;", "")]
-			get {
-				const string __id = "getCommitMode.()Lcom/devexpress/editors/dataForm/protocols/CommitMode;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.DataForm.Protocols.CommitMode> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setCommitMode", "(Lcom/devexpress/editors/dataForm/protocols/CommitMode;)V", "")]
 			set {
 				const string __id = "setCommitMode.(Lcom/devexpress/editors/dataForm/protocols/CommitMode;)V";
@@ -120,12 +102,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe global::Com.Devexpress.Editors.DataForm.Protocols.CommitMode ValidationMode {
-			[Register ("getValidationMode", "()Lcom/devexpress/editors/dataForm/protocols/CommitMode;", "")]
-			get {
-				const string __id = "getValidationMode.()Lcom/devexpress/editors/dataForm/protocols/CommitMode;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.DataForm.Protocols.CommitMode> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setValidationMode", "(Lcom/devexpress/editors/dataForm/protocols/CommitMode;)V", "")]
 			set {
 				const string __id = "setValidationMode.(Lcom/devexpress/editors/dataForm/protocols/CommitMode;)V";
@@ -156,12 +132,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe string LabelText {
-			[Register ("getLabelText", "()Ljava/lang/String;", "")]
-			get {
-				const string __id = "getLabelText.()Ljava/lang/String;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setLabelText", "(Ljava/lang/String;)V", "")]
 			set {
 				const string __id = "setLabelText.(Ljava/lang/String;)V";
@@ -364,12 +334,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe global::Java.Lang.Object TypeSpecificEditorSettings {
-			[Register ("getTypeSpecificEditorSettings", "()Ljava/lang/Object;", "")]
-			get {
-				const string __id = "getTypeSpecificEditorSettings.()Ljava/lang/Object;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setTypeSpecificEditorSettings", "(Ljava/lang/Object;)V", "")]
 			set {
 				const string __id = "setTypeSpecificEditorSettings.(Ljava/lang/Object;)V";

@@ -37,12 +37,6 @@ namespace Com.Devexpress.Editors.DataForm.Protocols {
 		}
 
 		public unsafe string HeaderText {
-			[Register ("getHeaderText", "()Ljava/lang/String;", "")]
-			get {
-				const string __id = "getHeaderText.()Ljava/lang/String;";
-				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
 			[Register ("setHeaderText", "(Ljava/lang/String;)V", "")]
 			set {
 				const string __id = "setHeaderText.(Ljava/lang/String;)V";
