@@ -1,7 +1,7 @@
 // Stand-in for the native editors library's data form (com.devexpress.editors.DataFormView) with
 // the editor item and the editor listener it works with (the host). The form asks its provider for
-// groups, editors and values, makes each editor through its factory, configures it, gives it its
-// display format, its value and a listener; an edited value is validated (validateValue) and
+// groups, editors and values, makes each editor through its factory, configures it (a picker also
+// with its items), gives it its display format, its value and a listener; an edited value is validated (validateValue) and
 // posted (postValue) as the form's validation and commit modes say: on every input, when the
 // editor loses focus, or on validate() and commit(). The form shows a validation error at its
 // editor (the item's "Error").
@@ -97,6 +97,8 @@ namespace Java.Interop {
                 item.Fields["Index"] = items.Count;
                 info.Fields.TryGetValue("TypeSpecificEditorSettings", out object settings);
                 item.Call("configure.(Ljava/lang/Object;)V", settings);
+                if(((JavaObject)info.Fields["Type"]).Value as string == "Picker" && (bool)Provider(form).Call("isSourceUpdated.(II)Z", group, items.Count))
+                    item.Call("configure.(Ljava/lang/Object;)V", Provider(form).Call("getPickerDataSource.(II)Ljava/util/List;", group, items.Count));
                 JavaObject display = JavaObject.Get(JavaObject.New(Protocols + "DXDataFormDisplayTextProvider"));
                 display.Fields["DisplayFormat"] = Provider(form).Call("getEditorDisplayFormat.(II)Ljava/lang/String;", group, items.Count);
                 item.Call("setDisplayTextProvider.(L" + Protocols + "DXDataFormDisplayTextProvider;)V", display);

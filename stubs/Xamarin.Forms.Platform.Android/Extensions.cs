@@ -53,10 +53,12 @@ namespace Xamarin.Forms.Platform.Android {
     }
 
     /// <summary>
-    /// The app's resources are the files beside it.
+    /// The app's resources are the files beside it; no name names none.
     /// </summary>
     public static class ResourceManager {
         public static Bitmap GetBitmap(Resources resource, string name) {
+            if(string.IsNullOrEmpty(name))
+                return null;
             string path = System.IO.Path.Combine(AppContext.BaseDirectory, name);
             return File.Exists(path) ? BitmapFactory.DecodeFile(path) : null;
         }

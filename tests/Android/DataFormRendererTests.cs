@@ -50,6 +50,20 @@ namespace Tests.Renderers {
         }
 
         [Fact]
+        public void PickerShowsItsItemsAndPostsTheChosenOne() {
+            Host.Start();
+            var person = new Person();
+            var form = new DataFormView { DataObject = person, CommitMode = CommitMode.PropertyChanged };
+            JavaObject picker = Render(form, out _).Single(e => Value(e) is int);
+            Assert.Equal(1, Value(picker));
+
+            var container = Peer<ViewGroup>(picker.Fields["View"]);
+            var combo = (Droid.ComboBoxEdit)((ViewGroup)container.GetChildAt(0)).GetChildAt(0);
+            Call(combo.SelectedItemChangedListener, "onSelectedItemChanged.(Lcom/devexpress/editors/ComboBoxEdit;Ljava/lang/Object;I)V", combo, null, 0);
+            Assert.Equal(Plan.Free, person.Plan);
+        }
+
+        [Fact]
         public void ValidateAndCommitReachTheObjectThroughTheNativeForm() {
             Host.Start();
             var account = new Account();

@@ -74,7 +74,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     }
 
     /// <summary>
-    /// A picker's value crosses to the form as the index of the chosen item.
+    /// A picker's value crosses to the form as the index of the chosen item; its items come from the
+    /// form's picker data source.
     /// </summary>
     class XamarinDataFormPickerEdit : XamarinDataFormValueEditorBase<ComboBoxEdit> {
         public XamarinDataFormPickerEdit(Context context, DataFormView dataForm) : base(context, dataForm, nameof(ComboBoxEdit.SelectedIndex)) {
@@ -94,6 +95,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
                 XFEditor.ItemTemplate = picker.ItemTemplate;
                 XFEditor.IsFilterEnabled = picker.IsFilterEnabled;
             }
+            if(settings is System.Collections.Generic.IList<Java.Lang.Object> items)
+                XFEditor.ItemsSource = CollectionHelper.UnwrapElements(items);
         }
     }
 
