@@ -21,7 +21,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
     /// Keeps the native numeric edit and the shared NumericEdit in sync, with the element's Manager
     /// holding text, value, limits and format.
     /// </summary>
-    class NumericEditRenderer : EditRendererBase<NumericEdit, DevExpress.Xamarin.Android.Editors.NumericEdit, INumericEditController> {
+    class NumericEditRenderer : EditRendererBase<NumericEdit, DevExpress.Xamarin.Android.Editors.NumericEdit, INumericEditController>, IOnEditActionListener {
         public NumericEditRenderer(Context context) : base(context) { }
 
         float defaultAffixFontTextSize;
@@ -251,6 +251,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
             Control.UpClicked += UpClicked;
             Control.DownClicked += DownClicked;
             Control.ClearClicked += ClearClicked;
+            Control.OnEditActionListener = this;
 
             // Manager settings go in before Manager_TextChanged is attached, and the text is
             // copied once at the end in a single step.
@@ -297,6 +298,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
                 Control.DownClicked -= DownClicked;
                 Control.ClearClicked -= ClearClicked;
                 Control.FocusChange -= FocusChanged;
+                Control.OnEditActionListener = null;
             }
             // Element is used without a null check here, so disposing assumes an element is still
             // set.
@@ -308,6 +310,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// Done, the configured action, or a raw Enter key-up all count as completion; with Next,
         /// focus moves forward when a target exists.
         /// </summary>
+        public bool OnEditorAction(DevExpress.Xamarin.Android.Editors.EditBase edit, [GeneratedEnum] global::Android.Views.InputMethods.ImeAction actionId, KeyEvent e) {
+            return InternalOnEditorAction(edit, actionId, e);
+        }
+
         protected virtual bool InternalOnEditorAction(DevExpress.Xamarin.Android.Editors.EditBase edit, [GeneratedEnum] global::Android.Views.InputMethods.ImeAction actionId, KeyEvent e) {
             AView nextFocus = null;
             if(actionId == global::Android.Views.InputMethods.ImeAction.Done || actionId == Control.ImeActionOptions || (e != null && actionId == global::Android.Views.InputMethods.ImeAction.Unspecified && e.KeyCode == Keycode.Enter && e.Action == KeyEventActions.Up)) {

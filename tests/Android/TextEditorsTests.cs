@@ -76,6 +76,11 @@ namespace Tests.Renderers {
             Call(Listener(native, "OnTextChangedListener"), "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "10");
             Assert.Equal(10m, edit.Value);
             Assert.Equal(false, Field(native, "UpImageEnabled"));
+
+            int completed = 0;
+            edit.Completed += (s, e) => completed++;
+            Call(native.OnEditActionListener, "onEditorAction.(Lcom/devexpress/editors/EditBase;ILandroid/view/KeyEvent;)Z", native, (int)global::Android.Views.InputMethods.ImeAction.Done, null);
+            Assert.Equal(1, completed);
         }
     }
 }
