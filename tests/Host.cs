@@ -17,8 +17,9 @@ namespace Tests {
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             if(!started) {
                 started = true;
-                // Loads the renderers' assembly, so that Forms.Init registers its renderers.
+                // Loads the renderers' assemblies, so that Forms.Init registers their renderers.
                 _ = typeof(DevExpress.XamarinForms.Editors.Android.DisplayTextProvider).Assembly;
+                _ = typeof(DevExpress.XamarinForms.Navigation.Droid.TabViewRenderer).Assembly;
                 Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
             }
             if(Application.Current == null)

@@ -62,6 +62,10 @@ namespace Android.Runtime {
             return JavaObject.Get(handle).CallFromJava(method, (JniArgumentValue*)args) is true;
         }
 
+        public static unsafe int CallIntMethod(IntPtr handle, IntPtr method, JValue* args) {
+            return JavaObject.Get(handle).CallFromJava(method, (JniArgumentValue*)args) is int value ? value : 0;
+        }
+
         public static unsafe IntPtr CallObjectMethod(IntPtr handle, IntPtr method, JValue* args) {
             return (JavaObject.Get(handle).CallFromJava(method, (JniArgumentValue*)args) as JavaObject)?.Handle ?? IntPtr.Zero;
         }

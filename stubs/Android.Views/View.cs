@@ -224,4 +224,8 @@ namespace Android.Views {
 
     public interface IViewParent : IJavaObject {
     }
+
+    [Register("android/view/LayoutInflater", DoNotGenerateAcw = true)]
+    public abstract class LayoutInflater : Java.Lang.Object {
+    }
 }

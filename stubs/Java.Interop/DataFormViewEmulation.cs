@@ -20,6 +20,24 @@ namespace Java.Interop {
         /// leaves it to the object's value store.
         /// </summary>
         public abstract bool Invoke(JavaObject target, string name, object[] args, out object result);
+
+        protected static JavaObject New(string className) {
+            return JavaObject.Get(JavaObject.New(className));
+        }
+
+        /// <summary>
+        /// The items of a Java list.
+        /// </summary>
+        protected static IEnumerable<JavaObject> Items(object list) {
+            return ((IEnumerable)((JavaObject)list)?.Value ?? new object[0]).Cast<IJavaObject>().Select(item => JavaObject.Get(item.Handle));
+        }
+
+        /// <summary>
+        /// The listeners added to the object under a name, as they are when it starts telling them.
+        /// </summary>
+        protected static List<JavaObject> Listeners(JavaObject target, string name) {
+            return target.Fields.TryGetValue(name, out object list) ? ((List<object>)list).Cast<JavaObject>().ToList() : new List<JavaObject>();
+        }
     }
 
     sealed class DataFormViewEmulation : JavaEmulation {
@@ -73,10 +91,6 @@ namespace Java.Interop {
         static IEnumerable<JavaObject> Editors(JavaObject form, object[] args) {
             var editors = (List<List<JavaObject>>)form.Fields["Editors"];
             return args.Length == 2 ? new[] { editors[(int)args[0]][(int)args[1]] } : editors.SelectMany(group => group);
-        }
-
-        static IEnumerable<JavaObject> Items(object list) {
-            return ((IEnumerable)((JavaObject)list)?.Value ?? new object[0]).Cast<IJavaObject>().Select(item => JavaObject.Get(item.Handle));
         }
 
         static void Build(JavaObject form) {

@@ -20,7 +20,13 @@ namespace Java.Interop {
         static readonly Dictionary<string, JavaEmulation> emulations = new Dictionary<string, JavaEmulation> {
             { DataFormViewEmulation.ClassName, new DataFormViewEmulation() },
             { DataFormViewEmulation.EditorItemClassName, new DataFormViewEmulation.EditorItem() },
-            { DataFormViewEmulation.EditorListenerClassName, new DataFormViewEmulation.EditorListener() }
+            { DataFormViewEmulation.EditorListenerClassName, new DataFormViewEmulation.EditorListener() },
+            { TabControlEmulation.ClassName, new TabControlEmulation() },
+            { TabControlEmulation.HeaderClassName, new TabControlEmulation.Header() },
+            { TabControlEmulation.ListenerClassName, new TabControlEmulation.ItemsChangedListener() },
+            { DrawerViewEmulation.ClassName, new DrawerViewEmulation() },
+            { DrawerViewEmulation.AdapterClassName, new DrawerViewEmulation.Adapter() },
+            { DrawerViewEmulation.ListenerClassName, new DrawerViewEmulation.ContentChangedListener() }
         };
         static long lastHandle;
 
@@ -119,7 +125,8 @@ namespace Java.Interop {
 
         /// <summary>
         /// A call made by a binding on the Java object: "setX" keeps its argument(s) under X,
-        /// "getX"/"isX" answer the (first) one kept, "addX"/"removeX"/"clearX" keep the list under X.
+        /// "getX"/"isX" answer the (first) one kept, "resetX" drops it, "addX"/"removeX"/"clearX" keep the
+        /// list under X.
         /// </summary>
         internal object Invoke(string member, object[] args) {
             string name = member.Substring(0, member.IndexOf('.'));
@@ -132,7 +139,9 @@ namespace Java.Interop {
                 else if((key = After(name, "get")) != null || (key = After(name, "is")) != null) {
                     Fields.TryGetValue(key, out object value);
                     return value is object[] all ? all[0] : value;
-                } else if(args.Length == 1 && (key = After(name, "add")) != null)
+                } else if(args.Length == 0 && (key = After(name, "reset")) != null)
+                    Fields.Remove(key);
+                else if(args.Length == 1 && (key = After(name, "add")) != null)
                     List(key).Add(args[0]);
                 else if(args.Length == 1 && (key = After(name, "remove")) != null)
                     List(key).Remove(args[0]);

@@ -35,7 +35,7 @@ namespace Navigation.XF.Droid {
 			var width = Context.FromPixels(right - left);
 			var height = Context.FromPixels(bottom - top);
 
-			Layout.LayoutChildIntoBoundingRegion(Child.Element, new Rectangle(0, 0, width, height));
+			Xamarin.Forms.Layout.LayoutChildIntoBoundingRegion(Child.Element, new Rectangle(0, 0, width, height));
 			Child.UpdateLayout();
 		}
 

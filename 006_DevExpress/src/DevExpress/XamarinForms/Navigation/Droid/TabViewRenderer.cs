@@ -6,6 +6,8 @@ using Navigation.XF.Droid;
 using System.ComponentModel;
 using TabView = DevExpress.XamarinForms.Navigation.TabView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(TabView), typeof(TabViewRenderer))]
+
 namespace DevExpress.XamarinForms.Navigation.Droid {
     /// <summary>
     /// Hosts the native TabControl for a Forms TabView; the data provider supplies the items and
