@@ -29,7 +29,7 @@ namespace Java.Interop {
         /// The items of a Java list.
         /// </summary>
         protected static IEnumerable<JavaObject> Items(object list) {
-            return ((IEnumerable)((JavaObject)list)?.Value ?? new object[0]).Cast<IJavaObject>().Select(item => JavaObject.Get(item.Handle));
+            return ((IEnumerable)((JavaObject)list)?.Value ?? new object[0]).Cast<IJavaObject>().Select(item => JavaObject.Get(item?.Handle ?? System.IntPtr.Zero));
         }
 
         /// <summary>
@@ -37,6 +37,15 @@ namespace Java.Interop {
         /// </summary>
         protected static List<JavaObject> Listeners(JavaObject target, string name) {
             return target.Fields.TryGetValue(name, out object list) ? ((List<object>)list).Cast<JavaObject>().ToList() : new List<JavaObject>();
+        }
+
+        /// <summary>
+        /// Adds to the target a new listener of the given class that answers for its owner ("Owner").
+        /// </summary>
+        protected static void Listen(JavaObject target, string addMethod, string listenerClassName, JavaObject owner) {
+            JavaObject listener = New(listenerClassName);
+            listener.Fields["Owner"] = owner;
+            target.Call(addMethod + ".(L" + listenerClassName + ";)V", listener);
         }
     }
 

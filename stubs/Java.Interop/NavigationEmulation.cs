@@ -32,9 +32,7 @@ namespace Java.Interop {
                     Adapter(control)?.Call("clearItemsSetChangedListener.()V");
                     control.Fields["Adapter"] = args[0];
                     if(args[0] is JavaObject adapter) {
-                        JavaObject listener = New(ListenerClassName);
-                        listener.Fields["Control"] = control;
-                        adapter.Call("addItemsSetChangedListener.(L" + ListenerClassName + ";)V", listener);
+                        Listen(adapter, "addItemsSetChangedListener", ListenerClassName, control);
                         LoadHeaders(control);
                     }
                     Show(control);
@@ -112,7 +110,7 @@ namespace Java.Interop {
         public sealed class ItemsChangedListener : JavaEmulation {
             public override bool Invoke(JavaObject listener, string name, object[] args, out object result) {
                 result = null;
-                var control = (JavaObject)listener.Fields["Control"];
+                var control = (JavaObject)listener.Fields["Owner"];
                 var headers = (List<JavaObject>)control.Fields["Headers"];
                 switch(name) {
                     case "onAddItem":
@@ -126,7 +124,8 @@ namespace Java.Interop {
                         break;
                     case "onClearItems":
                         headers.Clear();
-                        break;
+                        control.Fields["Content"] = null;
+                        return true;
                     case "onHeaderTemplateChanged":
                         LoadHeaders(control);
                         break;
@@ -152,11 +151,8 @@ namespace Java.Interop {
             switch(name) {
                 case "setAdapter":
                     drawer.Fields["Adapter"] = args[0];
-                    if(args[0] is JavaObject adapter) {
-                        JavaObject listener = New(ListenerClassName);
-                        listener.Fields["Drawer"] = drawer;
-                        adapter.Call("addContentChangedListener.(L" + ListenerClassName + ";)V", listener);
-                    }
+                    if(args[0] is JavaObject adapter)
+                        Listen(adapter, "addContentChangedListener", ListenerClassName, drawer);
                     Load(drawer);
                     return true;
                 case "setIsOpened":
@@ -199,7 +195,7 @@ namespace Java.Interop {
                 result = null;
                 if(name != "onContentChanged")
                     return false;
-                Load((JavaObject)listener.Fields["Drawer"]);
+                Load((JavaObject)listener.Fields["Owner"]);
                 return true;
             }
         }

@@ -2,7 +2,8 @@
 // that shows its element. SetElement raises OnElementChanged(old, new) and follows the element's
 // PropertyChanged with OnElementPropertyChanged; UpdateLayout lays the renderer out at the
 // element's bounds; a ViewRenderer adds its native control as its child, lays it out over itself
-// and measures it for the element; Dispose lets the element and the control go.
+// and measures it for the element; a page is shown by a PageRenderer; Dispose lets the element and
+// the control go.
 using System;
 using System.ComponentModel;
 using Android.Content;
@@ -95,6 +96,14 @@ namespace Xamarin.Forms.Platform.Android {
     /// </summary>
     public class DefaultRenderer : VisualElementRenderer<View> {
         public DefaultRenderer(Context context) : base(context) {
+        }
+    }
+
+    /// <summary>
+    /// The renderer of a page no renderer of its own is registered for.
+    /// </summary>
+    public class PageRenderer : VisualElementRenderer<Page> {
+        public PageRenderer(Context context) : base(context) {
         }
     }
 

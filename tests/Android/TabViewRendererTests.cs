@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using DevExpress.XamarinForms.Navigation;
 using Java.Interop;
@@ -10,6 +12,11 @@ using Native = Com.Devexpress.Navigation;
 
 namespace Tests.Renderers {
     public class TabViewRendererTests {
+        class City {
+            public string Name { get; set; }
+            public ImageSource Flag { get; set; }
+        }
+
         static List<JavaObject> Headers(Native.TabControl native) {
             return (List<JavaObject>)Field(native, "Headers");
         }
@@ -21,7 +28,7 @@ namespace Tests.Renderers {
         /// <summary>
         /// The Forms element a native view (a renderer's container) shows.
         /// </summary>
-        static VisualElement Shown(object nativeView) {
+        internal static VisualElement Shown(object nativeView) {
             return ((IVisualElementRenderer)Peer<global::Android.Views.ViewGroup>(nativeView).GetChildAt(0)).Element;
         }
 
@@ -46,6 +53,50 @@ namespace Tests.Renderers {
             Call(native, "onHeaderItemClick.(I)V", 1);
             Assert.Equal(0, tabView.SelectedItemIndex);
             Assert.Same(first.Content, Shown(Field(native, "Content")));
+        }
+    
+        [Fact]
+        public void TabViewOverItemsSourceShowsTemplatesOrDataMembersAndSelectsDataItems() {
+            Host.Start();
+            var cities = new ObservableCollection<City> { new City { Name = "Oslo" }, new City { Name = "Rome", Flag = ImageSource.FromStream(() => new MemoryStream(new byte[] { 1 })) } };
+            var tabView = new TabView {
+                ItemsSource = cities,
+                ItemHeaderTemplate = new DataTemplate(() => new Label()),
+                ItemContentTemplate = new DataTemplate(() => new Label())
+            };
+            var native = TextEditorsTests.Render<Native.TabControl>(tabView);
+            Assert.Equal(cities, Headers(native).Select(h => Shown(h.Fields["View"]).BindingContext));
+            Assert.Same(cities[0], Shown(Field(native, "Content")).BindingContext);
+            Call(native, "onHeaderItemClick.(I)V", 1);
+            Assert.Same(cities[1], tabView.SelectedItem);
+            Assert.Same(cities[1], Shown(Field(native, "Content")).BindingContext);
+
+            tabView.ItemHeaderTemplate = null;
+            tabView.ItemHeaderTextDataMember = nameof(City.Name);
+            tabView.ItemHeaderIconDataMember = nameof(City.Flag);
+            Assert.Equal(new object[] { "Oslo", "Rome" }, Headers(native).Select(Text));
+            cities.Add(new City { Name = "Bern" });
+            Assert.Equal(new object[] { "Oslo", "Rome", "Bern" }, Headers(native).Select(Text));
+            Assert.Same(cities[1], tabView.SelectedItem);
+            for(int i = 0; i < 100 && !(Headers(native)[1].Fields.GetValueOrDefault("Icon") is JavaObject); i++)
+                System.Threading.Thread.Sleep(10);
+            Assert.NotNull(Peer<global::Android.Graphics.Drawables.BitmapDrawable>(Headers(native)[1].Fields["Icon"]));
+        }
+    
+        [Fact]
+        public void TabPageShowsItsPagesInFragments() {
+            Host.Start();
+            var first = new ContentPage { Title = "A" };
+            var second = new ContentPage { Title = "B" };
+            var tabPage = new TabPage { Items = { new TabPageItem { Content = first }, new TabPageItem { Content = second } } };
+            var renderer = (global::Android.Views.ViewGroup)Platform.CreateRendererWithContext(tabPage, Context);
+            var native = (Native.TabControl)renderer.GetChildAt(0);
+            Assert.Equal(new object[] { "A", "B" }, Headers(native).Select(Text));
+            Assert.Same(first, Shown(Field(native, "Content")));
+
+            Call(native, "onHeaderItemClick.(I)V", 1);
+            Assert.Same(second, Shown(Field(native, "Content")));
+            Assert.Equal(1, tabPage.SelectedItemIndex);
         }
     }
 }
