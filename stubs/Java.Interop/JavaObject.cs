@@ -23,6 +23,7 @@ namespace Java.Interop {
             { DataFormViewEmulation.EditorListenerClassName, new DataFormViewEmulation.EditorListener() },
             { TabControlEmulation.ClassName, new TabControlEmulation() },
             { TabControlEmulation.HeaderClassName, new TabControlEmulation.Header() },
+            { TabControlEmulation.SizeClassName, new TabControlEmulation.Size() },
             { TabControlEmulation.ListenerClassName, new TabControlEmulation.ItemsChangedListener() },
             { DrawerViewEmulation.ClassName, new DrawerViewEmulation() },
             { DrawerViewEmulation.AdapterClassName, new DrawerViewEmulation.Adapter() },

@@ -5,7 +5,7 @@
 // selected tab (with pages, the fragment, whose view it asks for), and again when the adapter tells
 // it of a change. A tap on a header reaches the control as the header's click does
 // (onHeaderItemClick): its tapped listeners hear it first, and when none cancels it the tab is
-// selected and its selected listeners are told. The drawer asks its adapter for its main content,
+// selected and its selected listeners are told. A header and a size keep what they are made with. The drawer asks its adapter for its main content,
 // drawer, drawer header and footer, again when the adapter's content changes, and tells its
 // listeners when it opens or closes.
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ namespace Java.Interop {
         public const string ClassName = "com/devexpress/navigation/TabControl";
         const string Models = "com/devexpress/navigation/tabs/models/";
         public const string HeaderClassName = Models + "HeaderItemModel";
+        public const string SizeClassName = Models + "TabSize";
         public const string ListenerClassName = "com/devexpress/navigation/tabcontrol/ITabControlAdapter$ItemsChangedListener";
         const string Cancel = "com/devexpress/navigation/common/CancelEventArgs";
 
@@ -100,6 +101,22 @@ namespace Java.Interop {
                 header.Fields["Text"] = args[0];
                 header.Fields["Icon"] = args[1];
                 header.Fields["HeaderItemAppearance"] = New(Models + "HeaderItemAppearance");
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// A size's Java constructor keeps its value, limits and kind.
+        /// </summary>
+        public sealed class Size : JavaEmulation {
+            static readonly string[] names = { "Value", "Min", "Max", "IsStar", "IsAuto" };
+
+            public override bool Invoke(JavaObject size, string name, object[] args, out object result) {
+                result = null;
+                if(name != "<init>")
+                    return false;
+                for(int i = 0; i < names.Length; i++)
+                    size.Fields[names[i]] = args[i];
                 return true;
             }
         }

@@ -17,7 +17,11 @@ namespace Tests.Renderers {
         /// the Java object.
         /// </summary>
         public static object Field(IJavaObject target, string name) {
-            Of(target).Fields.TryGetValue(name, out object value);
+            return Field(Of(target), name);
+        }
+
+        public static object Field(JavaObject target, string name) {
+            target.Fields.TryGetValue(name, out object value);
             return value is JavaObject o && o.Value != null ? o.Value : value;
         }
 

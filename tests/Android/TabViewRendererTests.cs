@@ -17,12 +17,12 @@ namespace Tests.Renderers {
             public ImageSource Flag { get; set; }
         }
 
-        static List<JavaObject> Headers(Native.TabControl native) {
+        internal static List<JavaObject> Headers(Native.TabControl native) {
             return (List<JavaObject>)Field(native, "Headers");
         }
 
-        static object Text(JavaObject header) {
-            return header.Fields["Text"] is JavaObject text ? text.Value : null;
+        internal static object Text(JavaObject header) {
+            return Field(header, "Text");
         }
 
         /// <summary>
