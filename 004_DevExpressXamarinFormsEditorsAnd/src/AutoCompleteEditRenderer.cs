@@ -159,7 +159,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				Controller.SetValueFromRenderer(AutoCompleteEdit.TextProperty, Control.Text);
 			Controller.SetValueFromRenderer(EditBase.DisplayTextPropertyKey, Control.DisplayText);
 			});
-			// Any native reason that is not mapped falls back to TextPropertyChanged.
+			// Any native reason that is not mapped falls back to ProgrammaticChange.
 			var reason = AutoCompleteEditTextChangeReason.ProgrammaticChange;
 			switch(e.Reason) {
 				case Xamarin.Android.Editors.AutoCompleteTextChangeReason.UserInput:
