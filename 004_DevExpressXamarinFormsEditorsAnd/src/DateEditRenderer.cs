@@ -89,6 +89,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
                 case nameof(DateEdit.DateIconColor):
                     UpdateDateIconColor();
                     break;
+                case nameof(DateEdit.DateIconCommand):
+                    UpdateDateIconClickListener();
+                    break;
                 case nameof(DateEdit.DisplayFormat):
                     UpdateFormat();
                     SetDisplayTextFromNative();
@@ -99,6 +102,13 @@ namespace DevExpress.XamarinForms.Editors.Android {
             }
             // The base handler runs for every property, including the ones handled above.
             base.OnElementPropertyChanged(sender, e);
+        }
+
+        protected override void IconClickedHandlerChanged(object sender, IconClickedEventArgs e) {
+            if(e.IconType == IconType.Date)
+                UpdateDateIconClickListener();
+            else
+                base.IconClickedHandlerChanged(sender, e);
         }
 
         protected override void UpdateAll() {

@@ -77,6 +77,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				case IconType.End:
 					UpdateEndIconClickListener();
 					break;
+				case IconType.Error:
+					UpdateErrorIconClickListener();
+					break;
 				case IconType.Clear:
 					UpdateClearIconClickListener();
 					break;
@@ -723,6 +726,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			UpdateDisabledBorderThickness();
 			UpdateStartIconClickListener();
 			UpdateEndIconClickListener();
+			UpdateErrorIconClickListener();
 			UpdateClearIconClickListener();
 		}
 		/// <summary>

@@ -14,3 +14,4 @@ using Xamarin.Forms;
 [assembly: ExportRenderer(typeof(ComboBoxEdit), typeof(ComboBoxEditRenderer))]
 [assembly: ExportRenderer(typeof(AutoCompleteEdit), typeof(AutoCompleteEditRenderer))]
 [assembly: ExportRenderer(typeof(DevExpress.XamarinForms.DataForm.DataFormView), typeof(DataFormRenderer))]
+[assembly: Dependency(typeof(PlatformCultureService))]

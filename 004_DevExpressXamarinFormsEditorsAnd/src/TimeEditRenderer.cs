@@ -1,6 +1,7 @@
 using Android.Content;
 using DevExpress.Xamarin.Android.Editors;
 using DevExpress.XamarinForms.Core;
+using DevExpress.XamarinForms.Editors.Internal;
 using System;
 using System.ComponentModel;
 using Xamarin.Forms.Platform.Android;
@@ -67,6 +68,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				case nameof(TimeEdit.TimeIconColor):
 					UpdateTimeIconColor();
 					return;
+				case nameof(TimeEdit.TimeIconCommand):
+					UpdateTimeIconClickListener();
+					return;
 				case nameof(TimeEdit.Format):
 					UpdateFormat();
 					return;
@@ -77,6 +81,11 @@ namespace DevExpress.XamarinForms.Editors.Android {
 					base.OnElementPropertyChanged(sender, e);
 					break;
 			}
+		}
+		protected override void IconClickedHandlerChanged(object sender, IconClickedEventArgs e) {
+			if(e.IconType == IconType.Time)
+				UpdateTimeIconClickListener();
+			else base.IconClickedHandlerChanged(sender, e);
 		}
 		protected override void UpdateAll() {
 			base.UpdateAll();
@@ -107,17 +116,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			UpdateTimeIconColor();
 		}
 		void UpdateTimeFormatMode() {
-			switch(Element.TimeFormatMode) {
-				case TimeFormatMode.HourFormat12:
-					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Time;
-					break;
-				case TimeFormatMode.HourFormat24:
-					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Stopwatch;
-					break;
-				case TimeFormatMode.Auto:
-					Control.TimeFormatMode = Xamarin.Android.Editors.TimeFormatMode.Duration;
-					break;
-			}
+			// Auto is resolved to the 24- or 12-hour mode by the platform's setting, then the culture.
+			Control.TimeFormatMode = EditorsHelper.GetIs24HourFormat(Element.TimeFormatMode)
+				? Xamarin.Android.Editors.TimeFormatMode.Stopwatch
+				: Xamarin.Android.Editors.TimeFormatMode.Time;
 		}
 		void UpdateTimeIcon() {
 			// The callback may run after the icon loads, so visibility is applied together with

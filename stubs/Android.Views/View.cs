@@ -1,8 +1,8 @@
 // Stand-in for android.view.View (the host): a view keeps its state in plain fields: its context,
 // parent, layout params, id, measured size and frame, padding, background, focus (with its event),
-// its click and touch listeners and whether it is in the window. Measuring and laying out go
-// through OnMeasure and OnLayout as on Android; the process has one window (an activity's content
-// view and what is added to it), so one view at a time has the focus.
+// whether it is enabled, its click and touch listeners and whether it is in the window. Measuring
+// and laying out go through OnMeasure and OnLayout as on Android; the process has one window (an
+// activity's content view and what is added to it), so one view at a time has the focus.
 using System;
 using System.Threading;
 using Android.Content;
@@ -38,6 +38,7 @@ namespace Android.Views {
         public int Id { get; set; }
         public Drawable Background { get; set; }
         public bool Focusable { get; set; }
+        public virtual bool Enabled { get; set; } = true;
         public int Left { get; private set; }
         public int Top { get; private set; }
         public int Right { get; private set; }
@@ -166,7 +167,21 @@ namespace Android.Views {
 
         [Register("android/view/View$OnClickListener")]
         public interface IOnClickListener : IJavaObject {
+            [Register("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler:Android.Views.View/IOnClickListenerInvoker, Stubs")]
             void OnClick(View v);
+        }
+
+        /// <summary>
+        /// Connects Java's onClick to a managed click listener.
+        /// </summary>
+        static class IOnClickListenerInvoker {
+            static Delegate GetOnClick_Landroid_view_View_Handler() {
+                return new Action<IntPtr, IntPtr, IntPtr>(n_OnClick_Landroid_view_View_);
+            }
+
+            static void n_OnClick_Landroid_view_View_(IntPtr jnienv, IntPtr native__this, IntPtr native_v) {
+                GetObject<IOnClickListener>(native__this, JniHandleOwnership.DoNotTransfer).OnClick(GetObject<View>(native_v, JniHandleOwnership.DoNotTransfer));
+            }
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
 // Stand-in for the Xamarin.Forms Android platform's renderers (the host): a renderer is a view group
 // that shows its element. SetElement raises OnElementChanged(old, new) and follows the element's
 // PropertyChanged with OnElementPropertyChanged; UpdateLayout lays the renderer out at the
-// element's bounds; a ViewRenderer adds its native control as its child, lays it out over itself
-// and measures it for the element; a page is shown by a PageRenderer; Dispose lets the element and
-// the control go.
+// element's bounds; a ViewRenderer adds its native control as its child, keeps the control enabled
+// as the element is, lays it out over itself and measures it for the element; a page is shown by a
+// PageRenderer; Dispose lets the element and the control go.
 using System;
 using System.ComponentModel;
 using Android.Content;
@@ -122,6 +122,18 @@ namespace Xamarin.Forms.Platform.Android {
                 RemoveView(Control);
             Control = control;
             AddView(control);
+            UpdateIsEnabled();
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            if(e.PropertyName == VisualElement.IsEnabledProperty.PropertyName)
+                UpdateIsEnabled();
+            base.OnElementPropertyChanged(sender, e);
+        }
+
+        void UpdateIsEnabled() {
+            if(Element != null)
+                Control.Enabled = Element.IsEnabled;
         }
 
         public override SizeRequest GetDesiredSize(int widthConstraint, int heightConstraint) {

@@ -35,6 +35,33 @@ namespace Tests.Renderers {
         }
 
         [Fact]
+        public void DateAndTimeIconHandlersAddedAfterShowingAreTapped() {
+            Host.Start();
+            var date = new DateEdit();
+            var time = new TimeEdit();
+            var nativeDate = Render<Droid.DateEdit>(date);
+            var nativeTime = Render<Droid.TimeEdit>(time);
+            Assert.Null(Field(nativeDate, "DateIconClickedListener"));
+            var clicks = new List<string>();
+            date.DateIconClicked += (s, e) => clicks.Add("date");
+            date.DateIconCommand = new Xamarin.Forms.Command(() => clicks.Add("date command"));
+            time.TimeIconCommand = new Xamarin.Forms.Command(() => clicks.Add("time command"));
+            const string click = "onHandledClick.(Landroid/view/View;)Z";
+            Call(Listener(nativeDate, "DateIconClickedListener"), click, nativeDate);
+            Call(Listener(nativeTime, "TimeIconClickedListener"), click, nativeTime);
+            Assert.Equal(new[] { "date", "date command", "time command" }, clicks);
+        }
+
+        [Fact]
+        public void TimeEditAutoFormatTakesThePlatformsHourMode() {
+            Host.Start();
+            Assert.NotNull(Xamarin.Forms.DependencyService.Get<DevExpress.XamarinForms.Editors.Internal.IPlatformCultureService>());
+            var native = Render<Droid.TimeEdit>(new TimeEdit { TimeFormatMode = TimeFormatMode.Auto });
+            var expected = DevExpress.XamarinForms.Editors.Internal.EditorsHelper.GetIs24HourFormat(TimeFormatMode.Auto) ? Droid.TimeFormatMode.Stopwatch : Droid.TimeFormatMode.Time;
+            Assert.Equal((int)expected, Field(native, "TimeFormatMode"));
+        }
+
+        [Fact]
         public void CheckEditShowsThreeStatesAndTakesTheUsersCheck() {
             Host.Start();
             var edit = new CheckEdit { IsChecked = null, Label = "Agree", CheckBoxPosition = CheckBoxPosition.End };

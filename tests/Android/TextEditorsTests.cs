@@ -63,6 +63,9 @@ namespace Tests.Renderers {
             Assert.Equal(new[] { "start", "clear" }, clicks);
             edit.EndIconClicked += (s, e) => clicks.Add("end");
             Assert.NotNull(Field(native, "EndIconClickedListener"));
+            edit.ErrorIconClicked += (s, e) => clicks.Add("error");
+            Call(Listener(native, "ErrorIconClickedListener"), click, native);
+            Assert.Equal(new[] { "start", "clear", "error" }, clicks);
         }
 
         [Fact]
@@ -72,6 +75,8 @@ namespace Tests.Renderers {
             var native = Render<Droid.NumericEdit>(edit);
             Assert.Equal("5", Field(native, "Text"));
             Assert.Equal(true, Field(native, "UpImageEnabled"));
+            Call(Listener(native, "UpClickListener"), "onClick.(Landroid/view/View;)V", native);
+            Assert.Equal(6m, edit.Value);
 
             Call(Listener(native, "OnTextChangedListener"), "onTextChanged.(Lcom/devexpress/editors/TextEditBase;Ljava/lang/CharSequence;)V", native, "10");
             Assert.Equal(10m, edit.Value);
@@ -81,6 +86,10 @@ namespace Tests.Renderers {
             edit.Completed += (s, e) => completed++;
             Call(native.OnEditActionListener, "onEditorAction.(Lcom/devexpress/editors/EditBase;ILandroid/view/KeyEvent;)Z", native, (int)global::Android.Views.InputMethods.ImeAction.Done, null);
             Assert.Equal(1, completed);
+            Assert.True(native.Enabled);
+            edit.IsEnabled = false;
+            Assert.False(native.Enabled);
+            Assert.Equal(false, Field(native, "DownImageEnabled"));
         }
     }
 }
