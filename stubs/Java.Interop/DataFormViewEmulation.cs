@@ -1,10 +1,11 @@
 // Stand-in for the native editors library's data form (com.devexpress.editors.DataFormView) with
 // the editor item and the editor listener it works with (the host). The form asks its provider for
-// groups, editors and values, makes each editor through its factory, configures it (a picker also
-// with its items), gives it its display format, its value and a listener; an edited value is validated (validateValue) and
-// posted (postValue) as the form's validation and commit modes say: on every input, when the
-// editor loses focus, or on validate() and commit(). The form shows a validation error at its
-// editor (the item's "Error").
+// groups, editors and values, makes each editor through its factory, keeps the editor's info
+// (label, read-only) with it, configures it (a picker also with its items), gives it its display
+// format, its value and a listener; an edited value is validated (validateValue) and posted
+// (postValue) as the form's validation and commit modes say: on every input, when the editor loses
+// focus, or on validate() and commit(); validate() also asks for the object's own errors
+// (getErrorForEditor). The form shows a validation error at its editor (the item's "Error").
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,6 +74,10 @@ namespace Java.Interop {
                     ((IList)form.Fields["Groups"])[(int)args[0]] = Provider(form).Call("getGroup.(I)L" + Protocols + "ExpanderInfo;", args[0]);
                     return true;
                 case "invalidateEditor":
+                    JavaObject editor = Editors(form, args).Single();
+                    Describe(editor, (JavaObject)Provider(form).Call("getEditor.(II)L" + Protocols + "DataFormEditorInfo;", args));
+                    Load(editor);
+                    return true;
                 case "resetEditorValue":
                     Load(Editors(form, args).Single());
                     return true;
@@ -80,7 +85,8 @@ namespace Java.Interop {
                     result = Editors(form, args).Single().Call("getValue.()Ljava/lang/Object;");
                     return true;
                 case "validate":
-                    result = Editors(form, args).Count(item => !Validate(item, item.Call("getValue.()Ljava/lang/Object;"))) == 0;
+                    result = Editors(form, args).Count(item => !Validate(item, item.Call("getValue.()Ljava/lang/Object;"))
+                        || !Check(item, "getErrorForEditor.(II)L" + Protocols + "DataFormValidationError;", item.Fields["Group"], item.Fields["Index"])) == 0;
                     return true;
                 case "commit":
                     foreach(JavaObject item in Editors(form, args))
@@ -118,6 +124,7 @@ namespace Java.Interop {
                 item.Fields["Form"] = form;
                 item.Fields["Group"] = group;
                 item.Fields["Index"] = items.Count;
+                Describe(item, info);
                 info.Fields.TryGetValue("TypeSpecificEditorSettings", out object settings);
                 item.Call("configure.(Ljava/lang/Object;)V", settings);
                 if(((JavaObject)info.Fields["Type"]).Value as string == "Picker" && (bool)Provider(form).Call("isSourceUpdated.(II)Z", group, items.Count))
@@ -138,6 +145,15 @@ namespace Java.Interop {
         }
 
         /// <summary>
+        /// Keeps the provider's info (label, read-only ...) with its editor, which is read-only as
+        /// the info says.
+        /// </summary>
+        static void Describe(JavaObject item, JavaObject info) {
+            item.Fields["Info"] = info;
+            item.Call("setReadOnly.(Z)V", info.Fields.TryGetValue("ReadOnly", out object readOnly) && readOnly is true);
+        }
+
+        /// <summary>
         /// Gives the editor the provider's value.
         /// </summary>
         static void Load(JavaObject item) {
@@ -149,7 +165,14 @@ namespace Java.Interop {
         }
 
         static bool Validate(JavaObject item, object value) {
-            var error = (JavaObject)Provider(Form(item)).Call("validateValue.(Ljava/lang/Object;II)L" + Protocols + "DataFormValidationError;", value, item.Fields["Group"], item.Fields["Index"]);
+            return Check(item, "validateValue.(Ljava/lang/Object;II)L" + Protocols + "DataFormValidationError;", value, item.Fields["Group"], item.Fields["Index"]);
+        }
+
+        /// <summary>
+        /// Keeps the error the provider answers at the editor; true where there is none.
+        /// </summary>
+        static bool Check(JavaObject item, string member, params object[] args) {
+            var error = (JavaObject)Provider(Form(item)).Call(member, args);
             item.Fields["Error"] = error;
             return error == null || !(error.Fields.TryGetValue("HasError", out object hasError) && hasError is true);
         }

@@ -2,8 +2,9 @@
 // that shows its element. SetElement raises OnElementChanged(old, new) and follows the element's
 // PropertyChanged with OnElementPropertyChanged; UpdateLayout lays the renderer out at the
 // element's bounds; a ViewRenderer adds its native control as its child, keeps the control enabled
-// as the element is, lays it out over itself and measures it for the element; a page is shown by a
-// PageRenderer; Dispose lets the element and the control go.
+// as the element is and the element focused as the control is, lays the control out over itself
+// and measures it for the element; a page is shown by a PageRenderer; Dispose lets the element and
+// the control go.
 using System;
 using System.ComponentModel;
 using Android.Content;
@@ -118,11 +119,18 @@ namespace Xamarin.Forms.Platform.Android {
         }
 
         protected void SetNativeControl(TNativeView control) {
-            if(Control != null)
+            if(Control != null) {
+                Control.FocusChange -= OnNativeFocusChange;
                 RemoveView(Control);
+            }
             Control = control;
             AddView(control);
+            control.FocusChange += OnNativeFocusChange;
             UpdateIsEnabled();
+        }
+
+        void OnNativeFocusChange(object sender, global::Android.Views.View.FocusChangeEventArgs e) {
+            ((IElementController)Element)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, e.HasFocus);
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
@@ -152,6 +160,7 @@ namespace Xamarin.Forms.Platform.Android {
 
         protected override void Dispose(bool disposing) {
             if(disposing && Control != null) {
+                Control.FocusChange -= OnNativeFocusChange;
                 RemoveView(Control);
                 Control.Dispose();
                 Control = null;

@@ -84,6 +84,13 @@ namespace DevExpress.XamarinForms.DataForm {
             if(e.NewItems != null)
                 foreach(var item in e.NewItems)
                     nativeForm.ViewsStructureChanged((item as DataFormItem)?.GetGroupName());
+            // A reset (a new data object) names no items: the current ones are hooked once and the
+            // whole structure is rebuilt.
+            if(e.Action == NotifyCollectionChangedAction.Reset) {
+                UnSubscribeItems(dataForm.Items);
+                SubscribeItems(dataForm.Items);
+                nativeForm.ViewsStructureChanged();
+            }
         }
 
         private void DataFormGroupsOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

@@ -22,6 +22,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
             XFEditor.Parent = dataForm;
             NativeView = (TEdtiorType)(global::Android.Views.View)new RendererContainer(context, Platform.CreateRendererWithContext(XFEditor, context));
             View = NativeView;
+            XFEditor.Focused += OnFocusChanged;
+            XFEditor.Unfocused += OnFocusChanged;
         }
 
         public override void Configure(Java.Lang.Object settings) {
@@ -30,6 +32,21 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
         protected abstract void ConfigureEditor(Java.Lang.Object settings);
 
+        public override bool ReadOnly {
+            get { return base.ReadOnly; }
+            set {
+                base.ReadOnly = value;
+                SetReadOnly(value);
+            }
+        }
+
+        /// <summary>
+        /// An editor with no read-only state of its own (the switch, the pickers) is disabled.
+        /// </summary>
+        protected virtual void SetReadOnly(bool readOnly) {
+            XFEditor.IsEnabled = !readOnly;
+        }
+
         /// <summary>
         /// Tells the form that the user changed the editor's value.
         /// </summary>
@@ -37,9 +54,16 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
             EditorListener?.OnValueChanged(NativeView, Value);
         }
 
+        void OnFocusChanged(object sender, FocusEventArgs e) {
+            EditorListener?.OnFocusChanged(NativeView, e.IsFocused);
+        }
+
         protected override void Dispose(bool disposing) {
-            if(disposing)
+            if(disposing) {
+                XFEditor.Focused -= OnFocusChanged;
+                XFEditor.Unfocused -= OnFocusChanged;
                 XFEditor.Parent = null;
+            }
             base.Dispose(disposing);
         }
     }
@@ -60,6 +84,10 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
         void OnTextChanged(object sender, EventArgs e) {
             RaiseValueChanged();
+        }
+
+        protected override void SetReadOnly(bool readOnly) {
+            XFEditor.IsReadOnly = readOnly;
         }
 
         protected override void ConfigureEditor(Java.Lang.Object settings) {

@@ -40,6 +40,10 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
             set { XFEditor.Value = decimal.TryParse(value?.ToString(), out decimal number) ? number : (decimal?)null; }
         }
 
+        protected override void SetReadOnly(bool readOnly) {
+            XFEditor.IsReadOnly = readOnly;
+        }
+
         protected override void ConfigureEditor(Java.Lang.Object settings) {
             if(settings is BaseSettingsItem item)
                 XFEditor.BoxMode = item.BoxMode;
