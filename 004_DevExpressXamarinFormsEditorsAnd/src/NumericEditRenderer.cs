@@ -306,14 +306,14 @@ namespace DevExpress.XamarinForms.Editors.Android {
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// Done, the configured action, or a raw Enter key-up all count as completion; with Next,
-        /// focus moves forward when a target exists.
-        /// </summary>
         public bool OnEditorAction(DevExpress.Xamarin.Android.Editors.EditBase edit, [GeneratedEnum] global::Android.Views.InputMethods.ImeAction actionId, KeyEvent e) {
             return InternalOnEditorAction(edit, actionId, e);
         }
 
+        /// <summary>
+        /// Done, the configured action, or a raw Enter key-up all count as completion; with Next,
+        /// focus moves forward when a target exists.
+        /// </summary>
         protected virtual bool InternalOnEditorAction(DevExpress.Xamarin.Android.Editors.EditBase edit, [GeneratedEnum] global::Android.Views.InputMethods.ImeAction actionId, KeyEvent e) {
             AView nextFocus = null;
             if(actionId == global::Android.Views.InputMethods.ImeAction.Done || actionId == Control.ImeActionOptions || (e != null && actionId == global::Android.Views.InputMethods.ImeAction.Unspecified && e.KeyCode == Keycode.Enter && e.Action == KeyEventActions.Up)) {

@@ -3,10 +3,11 @@
 // PropertyChanged with OnElementPropertyChanged; UpdateLayout lays the renderer out at the
 // element's bounds; a ViewRenderer adds its native control as its child, keeps the control enabled
 // as the element is and the element focused as the control is, lays the control out over itself
-// and measures it for the element; a page is shown by a PageRenderer; Dispose lets the element and
-// the control go.
+// and measures it for the element; a page is shown by a PageRenderer with the renderers of its
+// content; Dispose lets the element and the control go.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 using Xamarin.Forms;
@@ -101,10 +102,22 @@ namespace Xamarin.Forms.Platform.Android {
     }
 
     /// <summary>
-    /// The renderer of a page no renderer of its own is registered for.
+    /// The renderer of a page no renderer of its own is registered for. It packs the page's content:
+    /// a renderer for each child element, its view under the page's.
     /// </summary>
     public class PageRenderer : VisualElementRenderer<Page> {
         public PageRenderer(Context context) : base(context) {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Page> e) {
+            base.OnElementChanged(e);
+            if(e.NewElement == null)
+                return;
+            foreach(VisualElement child in ((IElementController)e.NewElement).LogicalChildren.OfType<VisualElement>()) {
+                IVisualElementRenderer renderer = Platform.CreateRendererWithContext(child, Context);
+                Platform.SetRenderer(child, renderer);
+                AddView(renderer.View);
+            }
         }
     }
 

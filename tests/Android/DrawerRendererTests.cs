@@ -24,5 +24,21 @@ namespace Tests.Renderers {
             Call(native, "setIsOpened.(Z)V", false);
             Assert.False(drawer.IsDrawerOpened);
         }
+
+        [Fact]
+        public void DrawerPageShowsItsDrawerThroughThePagesRenderer() {
+            var app = Host.Start();
+            var page = new DrawerPage { MainContent = new Label(), DrawerContent = new Label(), IsDrawerOpened = true };
+            app.MainPage = page;
+            try {
+                var renderer = (global::Android.Views.ViewGroup)Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(page, Context).View;
+                var native = (Native.DrawerView)((global::Android.Views.ViewGroup)renderer.GetChildAt(0)).GetChildAt(0);
+                Assert.Same(page.MainContent, Shown(Field(native, "MainContent")));
+                Assert.Same(page.DrawerContent, Shown(Field(native, "DrawerContent")));
+                Assert.Equal(true, Field(native, "IsOpened"));
+            } finally {
+                app.MainPage = new ContentPage();
+            }
+        }
     }
 }

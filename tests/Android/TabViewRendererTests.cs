@@ -78,21 +78,24 @@ namespace Tests.Renderers {
             cities.Add(new City { Name = "Bern" });
             Assert.Equal(new object[] { "Oslo", "Rome", "Bern" }, Headers(native).Select(Text));
             Assert.Same(cities[1], tabView.SelectedItem);
-            for(int i = 0; i < 100 && !(Headers(native)[1].Fields.GetValueOrDefault("Icon") is JavaObject); i++)
-                System.Threading.Thread.Sleep(10);
+            // The provider loads the icon on a task; the bound only keeps a test whose icon never
+            // comes from hanging.
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Headers(native)[1].Fields.GetValueOrDefault("Icon") is JavaObject, System.TimeSpan.FromMinutes(1)));
             Assert.NotNull(Peer<global::Android.Graphics.Drawables.BitmapDrawable>(Headers(native)[1].Fields["Icon"]));
         }
     
         [Fact]
         public void TabPageShowsItsPagesInFragments() {
             Host.Start();
-            var first = new ContentPage { Title = "A" };
+            var first = new ContentPage { Title = "A", Content = new Label() };
             var second = new ContentPage { Title = "B" };
             var tabPage = new TabPage { Items = { new TabPageItem { Content = first }, new TabPageItem { Content = second } } };
             var renderer = (global::Android.Views.ViewGroup)Platform.CreateRendererWithContext(tabPage, Context);
             var native = (Native.TabControl)renderer.GetChildAt(0);
             Assert.Equal(new object[] { "A", "B" }, Headers(native).Select(Text));
             Assert.Same(first, Shown(Field(native, "Content")));
+            var pageRenderer = Peer<global::Android.Views.ViewGroup>(Field(native, "Content")).GetChildAt(0);
+            Assert.Same(first.Content, ((IVisualElementRenderer)((global::Android.Views.ViewGroup)pageRenderer).GetChildAt(0)).Element);
 
             Call(native, "onHeaderItemClick.(I)V", 1);
             Assert.Same(second, Shown(Field(native, "Content")));

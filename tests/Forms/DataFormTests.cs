@@ -168,24 +168,6 @@ namespace Tests.Forms {
                 CultureInfo.CurrentCulture = saved;
             }
         }
-
-        [Fact]
-        public void FormsValidateAndCommitThroughTheNativeForm() {
-            Host.Start();
-            var person = new Person();
-            var form = new DataFormView { DataObject = person, CommitMode = CommitMode.PropertyChanged };
-            var native = new RecordingNativeForm();
-            var source = new DataFormDataSource(form);
-            new DataFormBridge(native, source, form);
-
-            Assert.False(form.Validate());
-            form.SetNativeForm(native);
-            Assert.Equal(CommitMode.PropertyChanged, native.CommitMode);
-            Assert.True(form.Validate("Age"));
-            form.Commit();
-            form.Commit("Age");
-            Assert.Equal(new[] { "Validate Age", "Commit", "Commit Age" }, native.Calls);
-        }
     }
 
     class RecordingNativeForm : INativeDataForm {

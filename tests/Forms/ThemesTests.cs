@@ -31,6 +31,11 @@ namespace Tests.Forms {
                 Assert.Equal(Color.FromHex("#0AFFFFFF"), edit.DXDefaultDisabledBackgroundColor);
                 new CheckEdit();
                 Assert.Single(app.Resources.MergedDictionaries.OfType<DarkTheme>());
+
+                ThemeManager.ThemeName = "Sepia";
+                Assert.Single(app.Resources.MergedDictionaries.OfType<DarkTheme>());
+                ThemeManager.ThemeName = ThemeManager.LightThemeName;
+                Assert.Empty(app.Resources.MergedDictionaries.OfType<DarkTheme>());
             } finally {
                 ThemeManager.ThemeName = ThemeManager.LightThemeName;
                 app.MainPage = new ContentPage();

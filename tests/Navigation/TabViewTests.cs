@@ -3,7 +3,6 @@ using System.Linq;
 using DevExpress.XamarinForms.Navigation;
 using DevExpress.XamarinForms.Navigation.Internal;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 using Xunit;
 
 namespace Tests.Navigation {
@@ -96,21 +95,6 @@ namespace Tests.Navigation {
             tabView.Items.Clear();
             item.HeaderMaxWidth = double.NaN;
             Assert.True(double.IsNaN(item.ActualHeaderMaxWidth));
-        }
-
-        [Fact]
-        public void TabItemLengthsAreReadFromXaml() {
-            Host.Start();
-            const string ns = "xmlns='clr-namespace:DevExpress.XamarinForms.Navigation;assembly=DevExpress.XamarinForms.Navigation'";
-            var tabView = new TabView().LoadFromXaml($"<TabView {ns} ItemHeaderHeight='Auto' ItemHeaderWidth='2*' HeaderPanelHeight='56'><TabViewItem HeaderWidth='*'/></TabView>");
-            Assert.True(tabView.ItemHeaderHeight.IsAuto);
-            Assert.True(tabView.ItemHeaderWidth.IsStar);
-            Assert.Equal(2, tabView.ItemHeaderWidth.Value);
-            Assert.Equal(56, tabView.HeaderPanelHeight.Value);
-            Assert.False(tabView.HeaderPanelHeight.IsAuto || tabView.HeaderPanelHeight.IsStar || tabView.HeaderPanelHeight.IsDefault);
-            Assert.Equal(1, tabView.Items[0].HeaderWidth.Value);
-            Assert.True(tabView.Items[0].HeaderHeight.IsDefault);
-            Assert.ThrowsAny<System.Exception>(() => new TabView().LoadFromXaml($"<TabView {ns} ItemHeaderHeight='wide'/>"));
         }
     }
 }

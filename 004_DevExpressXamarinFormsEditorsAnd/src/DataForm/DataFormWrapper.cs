@@ -163,8 +163,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         }
 
         /// <summary>
-        /// Maps only Manual(ly), LostFocus and Input (PropertyChanged); any other value throws
-        /// NotImplementedException.
+        /// Maps only Manual, LostFocus and Input; any other value throws NotImplementedException.
         /// </summary>
         CommitMode convert(NativeCommitMode commitMode) {
             if (commitMode == NativeCommitMode.Manual) {

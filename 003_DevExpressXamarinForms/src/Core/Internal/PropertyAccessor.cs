@@ -9,11 +9,9 @@ namespace DevExpress.XamarinForms.Core.Internal {
     /// </summary>
     public abstract class PropertyAccessor {
         protected PropertyAccessor(Type objectType, string propertyName) {
-            ObjectType = objectType;
             PropertyName = propertyName;
         }
 
-        public Type ObjectType { get; }
         public string PropertyName { get; }
         public abstract Type PropertyType { get; }
 

@@ -41,13 +41,16 @@ namespace DevExpress.XamarinForms.Core.Themes {
 
         /// <summary>
         /// Merges a new instance of theme into Application.Current.Resources, in place of the
-        /// dictionary of currentThemeType; a theme already merged is kept. Returns the theme now
-        /// merged, or null while there is no application or no such theme.
+        /// dictionary of currentThemeType; a theme already merged is kept, and so is the current one
+        /// when there is no such theme. Returns the theme now merged, or null while there is no
+        /// application.
         /// </summary>
         public static Type LoadTheme(Type theme, Type currentThemeType) {
             Application application = Application.Current;
-            if(application == null || theme == null)
+            if(application == null)
                 return null;
+            if(theme == null)
+                return currentThemeType;
             // Building a theme can create a control whose constructor loads the theme again.
             if(theme == loadingTheme)
                 return currentThemeType;

@@ -32,6 +32,18 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
         protected abstract void ConfigureEditor(Java.Lang.Object settings);
 
+        /// <summary>
+        /// Gives a Forms editor the box mode, label and placeholder of the form's settings.
+        /// </summary>
+        protected static void ConfigureBox(EditBase editor, Java.Lang.Object settings) {
+            if(settings is BaseSettingsItem item)
+                editor.BoxMode = item.BoxMode;
+            if(settings is TextSettings text) {
+                editor.LabelText = text.InplaceLabelText;
+                editor.PlaceholderText = text.Placeholder;
+            }
+        }
+
         public override bool ReadOnly {
             get { return base.ReadOnly; }
             set {
@@ -91,13 +103,9 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         }
 
         protected override void ConfigureEditor(Java.Lang.Object settings) {
-            if(settings is BaseSettingsItem item)
-                XFEditor.BoxMode = item.BoxMode;
-            if(settings is TextSettings text) {
-                XFEditor.LabelText = text.InplaceLabelText;
-                XFEditor.PlaceholderText = text.Placeholder;
+            ConfigureBox(XFEditor, settings);
+            if(settings is TextSettings text)
                 XFEditor.Keyboard = text.Keyboard ?? Keyboard.Text;
-            }
         }
 
         protected override void Dispose(bool disposing) {

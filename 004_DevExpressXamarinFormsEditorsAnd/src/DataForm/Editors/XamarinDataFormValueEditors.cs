@@ -45,11 +45,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         }
 
         protected override void ConfigureEditor(Java.Lang.Object settings) {
-            if(settings is BaseSettingsItem item)
-                XFEditor.BoxMode = item.BoxMode;
+            ConfigureBox(XFEditor, settings);
             if(settings is TextSettings text) {
-                XFEditor.LabelText = text.InplaceLabelText;
-                XFEditor.PlaceholderText = text.Placeholder;
                 XFEditor.Prefix = text.Prefix;
                 XFEditor.Suffix = text.Suffix;
             }
@@ -91,10 +88,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         }
 
         protected override void ConfigureEditor(Java.Lang.Object settings) {
-            if(settings is BaseSettingsItem item)
-                XFEditor.BoxMode = item.BoxMode;
+            ConfigureBox(XFEditor, settings);
             if(settings is PickerSettings picker) {
-                XFEditor.LabelText = picker.InplaceLabelText;
                 XFEditor.DisplayMember = picker.DisplayMember;
                 XFEditor.ItemTemplate = picker.ItemTemplate;
                 XFEditor.IsFilterEnabled = picker.IsFilterEnabled;

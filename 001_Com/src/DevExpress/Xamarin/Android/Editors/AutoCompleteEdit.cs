@@ -724,18 +724,12 @@ namespace DevExpress.Xamarin.Android.Editors {
 			public QuerySubmittedEventArgs (global::DevExpress.Xamarin.Android.Editors.AutoCompleteEdit edit, global::Java.Lang.ICharSequence queryText, global::Java.Lang.Object chosenSuggestion)
 			{
 				this.edit = edit;
-				this.queryText = queryText;
 				this.chosenSuggestion = chosenSuggestion;
 			}
 
 			global::DevExpress.Xamarin.Android.Editors.AutoCompleteEdit edit;
 			public global::DevExpress.Xamarin.Android.Editors.AutoCompleteEdit Edit {
 				get { return edit; }
-			}
-
-			global::Java.Lang.ICharSequence queryText;
-			public global::Java.Lang.ICharSequence QueryText {
-				get { return queryText; }
 			}
 
 			global::Java.Lang.Object chosenSuggestion;
