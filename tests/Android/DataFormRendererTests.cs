@@ -103,8 +103,16 @@ namespace Tests.Renderers {
         public void AFormOfDeclaredItemsShowsThem() {
             Host.Start();
             var form = new DataFormView { DataObject = new Account(), IsAutoGenerationEnabled = false };
-            form.Items.Add(new DataFormTextItem { FieldName = "Email" });
-            Assert.Equal(new object[] { "ann@example.com" }, Render(form, out _).Select(Value));
+            form.Items.Add(new DataFormTextItem { FieldName = "Login" });
+            form.Items.Add(new DataFormTextItem { FieldName = "Email", GroupName = "Mail" });
+            List<JavaObject> editors = Render(form, out Droid.DataFormView native);
+            Assert.Equal(new object[] { "ann", "ann@example.com" }, editors.Select(Value));
+
+            // An item added to one group leaves the user's input in another group alone.
+            Type(editors[1], "typed");
+            form.Items.Add(new DataFormTextItem { FieldName = "Phone" });
+            editors = ((List<List<JavaObject>>)Of(native).Fields["Editors"]).SelectMany(group => group).ToList();
+            Assert.Equal(new object[] { "ann", "123", "typed" }, editors.Select(Value));
         }
 
         [Fact]

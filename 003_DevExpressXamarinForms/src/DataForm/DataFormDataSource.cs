@@ -65,6 +65,10 @@ namespace DevExpress.XamarinForms.DataForm {
             SubscribeGroups(dataForm.Groups);
             ItemsAutoGeneration(dataForm.DataObject, dataForm.IsAutoGenerationEnabled, dataForm.Items as DataFormItemsCollection);
             ApplyManualItemSettings();
+            // The batch above notifies only when it changed the items, so the cache is filled here
+            // from the items as they are.
+            itemsByGroup.Clear();
+            AddItemsToCache(dataForm.Items);
             GenerateGroups();
         }
 
