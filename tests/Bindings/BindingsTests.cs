@@ -57,6 +57,27 @@ namespace Tests.Bindings {
         }
 
         [Fact]
+        public unsafe void EditorAndDataFormEventArgsCarryJavasCallBothWays() {
+            var edit = new TextEdit(context);
+            edit.EditAction += (s, e) => e.Handled = false;
+            IJavaObject actionListener = edit.OnEditActionListener;
+            IntPtr method = JNIEnv.GetMethodID(JNIEnv.GetObjectClass(actionListener.Handle), "onEditorAction", "(Lcom/devexpress/editors/EditBase;ILandroid/view/KeyEvent;)Z");
+            var args = new[] { new JValue(edit), new JValue((int)Android.Views.InputMethods.ImeAction.Done), new JValue(IntPtr.Zero) };
+            fixed(JValue* p = args)
+                Assert.False(JNIEnv.CallBooleanMethod(actionListener.Handle, method, p));
+
+            var form = new DataFormView(context);
+            var listener = new IOnDataFromChangedListenerImplementor(form);
+            var seen = new List<object>();
+            listener.GroupCollapseChangedHandler += (s, e) => seen.Add((e.GroupId, e.IsCollapsed));
+            listener.SizeChangedHandler += (s, e) => seen.Add(e.DataFormView);
+            form.ChangedListener = listener;
+            CallFromJava(listener, "groupCollapseChanged", "(IZ)V", new JValue(2), new JValue(true));
+            CallFromJava(listener, "sizeChanged", "(Lcom/devexpress/editors/DataFormView;)V", new JValue(form));
+            Assert.Equal(new object[] { (2, true), form }, seen);
+        }
+
+        [Fact]
         public void DrawerAdapterContentChangedListensOnTheJavaAdapter() {
             var adapter = new DrawerViewAdapter();
             int changes = 0;

@@ -76,6 +76,7 @@ public abstract class OnClickHandledListener : global::Java.Lang.Object, global:
 			// from Java.Lang.Object, or the cast throws InvalidCastException.
 			__args [0] = new global::Java.Interop.JniArgumentValue (value == null ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
 			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			global::System.GC.KeepAlive (value);
 		}
 	}
 
@@ -86,6 +87,7 @@ public abstract class OnClickHandledListener : global::Java.Lang.Object, global:
 		var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 		__args [0] = new global::Java.Interop.JniArgumentValue ((v == null) ? IntPtr.Zero : ((global::Java.Lang.Object) v).Handle);
 		_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+		global::System.GC.KeepAlive (v);
 	}
 
 	/// <summary>

@@ -157,14 +157,17 @@ namespace DevExpress.Xamarin.Android.Editors {
 
 	}
 
-	/// <summary>
-	/// The values are stored but have no public getters, so handlers cannot read them from these
-	/// args.
-	/// </summary>
 	public class GroupCollapseChangedEventArgs : global::System.EventArgs {
 
 		int groupId;
+		public int GroupId {
+			get { return groupId; }
+		}
+
 		bool isCollapsed;
+		public bool IsCollapsed {
+			get { return isCollapsed; }
+		}
 
 		public GroupCollapseChangedEventArgs (int groupId, bool isCollapsed) 
 		{
@@ -176,6 +179,9 @@ namespace DevExpress.Xamarin.Android.Editors {
 	public class SizeChangedEventArgs : global::System.EventArgs {
 
 		global::DevExpress.Xamarin.Android.Editors.DataFormView dataFormView;
+		public global::DevExpress.Xamarin.Android.Editors.DataFormView DataFormView {
+			get { return dataFormView; }
+		}
 
 		public SizeChangedEventArgs (global::DevExpress.Xamarin.Android.Editors.DataFormView dataFormView) 
 		{

@@ -122,14 +122,15 @@ namespace DevExpress.Xamarin.Android.Editors {
 	}
 
 	/// <summary>
-	/// Handled is the value returned to Java. It has no setter and the other fields have no
-	/// getters.
+	/// Handled is the value returned to Java; a handler sets it to false to leave the action to
+	/// the default processing. The other fields have no getters.
 	/// </summary>
 	public class EditActionEventArgs : global::System.EventArgs {
 
 		bool handled;
 		public bool Handled {
 			get {return handled; }
+			set {handled = value; }
 		}
 
 		global::DevExpress.Xamarin.Android.Editors.EditBase v;
@@ -168,8 +169,7 @@ namespace DevExpress.Xamarin.Android.Editors {
 			var __h = Handler;
 			if (__h == null)
 				return default (bool);
-			// Handled starts true and cannot be changed by handlers, so Java gets true whenever
-			// any handler is attached.
+			// Handled starts true; Java gets false only where a handler has set it so.
 			var __e = new global::DevExpress.Xamarin.Android.Editors.EditActionEventArgs (true, v, actionId, e);
 			__h (sender, __e);
 			return __e.Handled;
