@@ -23,6 +23,15 @@ namespace Tests.Renderers {
             Assert.Equal(true, Field(native, "IsOpened"));
             Call(native, "setIsOpened.(Z)V", false);
             Assert.False(drawer.IsDrawerOpened);
+
+            drawer.IsEnabled = false;
+            Assert.False(native.Enabled);
+            var next = new DrawerView { MainContent = new Label() };
+            ((Xamarin.Forms.Platform.Android.IVisualElementRenderer)native.Parent).SetElement(next);
+            Assert.Same(next.MainContent, Shown(Field(native, "MainContent")));
+            Call(native, "setIsOpened.(Z)V", true);
+            Assert.True(next.IsDrawerOpened);
+            Assert.False(drawer.IsDrawerOpened);
         }
 
         [Fact]

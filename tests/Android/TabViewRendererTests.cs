@@ -53,6 +53,30 @@ namespace Tests.Renderers {
             Call(native, "onHeaderItemClick.(I)V", 1);
             Assert.Equal(0, tabView.SelectedItemIndex);
             Assert.Same(first.Content, Shown(Field(native, "Content")));
+
+            tabView.IsEnabled = false;
+            Assert.False(native.Enabled);
+            var next = new TabView { Items = { new TabViewItem { HeaderText = "Three" }, new TabViewItem { HeaderText = "Four" } } };
+            ((IVisualElementRenderer)native.Parent).SetElement(next);
+            Assert.Equal(new object[] { "Three", "Four" }, Headers(native).Select(Text));
+            Call(native, "onHeaderItemClick.(I)V", 1);
+            Assert.Equal(1, next.SelectedItemIndex);
+        }
+
+        [Fact]
+        public void TabIconLoadedLastIsTheOneLastSet() {
+            Host.Start();
+            var gate = new System.Threading.ManualResetEventSlim();
+            var stale = new MemoryStream(new byte[] { 1 });
+            var item = new TabViewItem { HeaderText = "One" };
+            var native = TextEditorsTests.Render<Native.TabControl>(new TabView { Items = { item } });
+            item.HeaderIcon = ImageSource.FromStream(() => { gate.Wait(); return stale; });
+            item.HeaderIcon = ImageSource.FromStream(() => new MemoryStream(new byte[] { 2 }));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Headers(native)[0].Fields.GetValueOrDefault("Icon") is JavaObject, System.TimeSpan.FromMinutes(1)));
+            object icon = Headers(native)[0].Fields["Icon"];
+            gate.Set();
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => !stale.CanRead, System.TimeSpan.FromMinutes(1)));
+            Assert.False(System.Threading.SpinWait.SpinUntil(() => Headers(native)[0].Fields["Icon"] != icon, 500));
         }
     
         [Fact]

@@ -32,19 +32,22 @@ namespace Navigation.XF.Droid {
                 dataProvider?.Dispose();
                 dataProvider = null;
                 controller?.Dispose();
+                if (Control != null)
+                    Control.Adapter = null;
             }
             // A native control is created only once; when the element is swapped later, the
-            // existing control is kept and no new provider or controller is built.
-            if (e.NewElement != null && Control == null) {
-                Com.Devexpress.Navigation.DrawerView drawerView = new Com.Devexpress.Navigation.DrawerView(Context);
-                SetNativeControl(drawerView);
+            // existing control is kept and a new provider and controller are built for it.
+            if (e.NewElement != null) {
+                if (Control == null)
+                    SetNativeControl(new Com.Devexpress.Navigation.DrawerView(Context));
                 dataProvider= new DrawerDataProvider(Context , e.NewElement);
                 
-                controller = new DrawerController(drawerView, e.NewElement, dataProvider);
+                controller = new DrawerController(Control, e.NewElement, dataProvider);
             }
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            base.OnElementPropertyChanged(sender, e);
             if (sender is DevExpress.XamarinForms.Navigation.DrawerView) {
                 controller?.UpdateElement(e.PropertyName);
             }

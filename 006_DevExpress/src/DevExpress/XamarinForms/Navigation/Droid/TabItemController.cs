@@ -87,13 +87,17 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
                 case nameof(TabItem.HeaderIcon):
 
                     Android.Graphics.Drawables.Drawable headerIconDrawable = null;
+                    HeaderItemModel header = CachedNativeHeader;
+                    ImageSource headerIcon = tabItem.GetHeaderIcon();
                     // The icon is converted off the UI thread, and the native header is set back
                     // on the main thread. Nothing awaits this work, so the method returns before
-                    // the icon is in place.
+                    // the icon is in place; it is dropped if the header or the icon has changed
+                    // (or the controller is disposed) meanwhile.
                     Task.Factory.StartNew(async () => {
-                        headerIconDrawable = await tabItem.GetHeaderIcon().ToDrawableAsync();
+                        headerIconDrawable = await headerIcon.ToDrawableAsync();
                         Device.BeginInvokeOnMainThread(() => {
-                            CachedNativeHeader.Icon = headerIconDrawable;
+                            if (CachedNativeHeader == header && tabItem.GetHeaderIcon() == headerIcon)
+                                header.Icon = headerIconDrawable;
                         });
                     }).ConfigureAwait(false);
                     return true;

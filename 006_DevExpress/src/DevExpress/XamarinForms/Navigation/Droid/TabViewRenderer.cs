@@ -31,18 +31,21 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
                     dataProvider = null;
                 }
                 tabController?.Dispose();
+                if (Control != null)
+                    Control.Adapter = null;
             }
             // A native control is created only once; a later element swap keeps the existing
-            // control and builds no new provider or controller.
-            if(e.NewElement != null && Control == null) {
-                Com.Devexpress.Navigation.TabControl tabControl = new Com.Devexpress.Navigation.TabControl(Context);
-                SetNativeControl(tabControl);
+            // control and builds a new provider and controller for the new element.
+            if(e.NewElement != null) {
+                if(Control == null)
+                    SetNativeControl(new Com.Devexpress.Navigation.TabControl(Context));
                 dataProvider = new TabViewDataProvider(Context, e.NewElement);
-                tabController = new TabController(tabControl, e.NewElement, dataProvider);
+                tabController = new TabController(Control, e.NewElement, dataProvider);
             }
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            base.OnElementPropertyChanged(sender, e);
             if (sender is TabView tabView) {
                 tabController?.UpdateControll(e.PropertyName);
             }
