@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Linq;
@@ -31,6 +32,13 @@ namespace Tests.Forms {
         public bool IsActive { get; set; }
         public Plan Plan { get; set; } = Plan.Pro;
         public string Code { get; } = "X1";
+    }
+
+    public class Booking {
+        [DataFormDateEditor(DisplayFormat = "yyyy", Placeholder = "When", MinDate = "12/31/2000")]
+        public DateTime Day { get; set; } = new DateTime(2001, 5, 6);
+        [DataFormTimeEditor(InplaceLabelText = "At", Placeholder = "hh:mm", Keyboard = "Numeric")]
+        public TimeSpan Time { get; set; }
     }
 
     public class DataFormTests {
@@ -167,6 +175,78 @@ namespace Tests.Forms {
             } finally {
                 CultureInfo.CurrentCulture = saved;
             }
+        }
+
+        [Fact]
+        public void ItemsKeepTheSettingsOfTheirEditorAttributes() {
+            Host.Start();
+            var saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            try {
+                var form = new DataFormView { DataObject = new Booking() };
+                new DataFormDataSource(form);
+
+                var day = (DataFormDateItem)Item(form, "Day");
+                Assert.Equal("When", day.Placeholder);
+                Assert.Equal("2001", day.GetDisplayText());
+                Assert.Equal(new DateTime(2000, 12, 31), day.MinDate);
+                var time = (DataFormTimeItem)Item(form, "Time");
+                Assert.Equal("At", time.InplaceLabelText);
+                Assert.Equal("hh:mm", time.Placeholder);
+                Assert.Equal(Keyboard.Numeric, time.Keyboard);
+            } finally {
+                CultureInfo.CurrentCulture = saved;
+            }
+        }
+
+        [Fact]
+        public void AComboBoxItemFindsValuesNextToANullOne() {
+            var combo = new DataFormComboBoxItem { ValueMember = "Value" };
+            combo.MakeItemSource(new[] { new KeyValuePair<string, string>("none", null), new KeyValuePair<string, string>("one", "1") });
+            Assert.Equal(1, combo.GetIndexByValue("1"));
+            Assert.Equal(0, combo.GetIndexByValue(null));
+        }
+
+        [Fact]
+        public void TheCacheFollowsReplacedItemsAndANewItemsCollection() {
+            Host.Start();
+            var form = new DataFormView { DataObject = new Person() };
+            var source = new DataFormDataSource(form);
+            var native = new RecordingNativeForm();
+            new DataFormBridge(native, source, form);
+
+            var moved = new DataFormTextItem { FieldName = "Age", GroupName = "Other" };
+            form.Items[form.Items.IndexOf(Item(form, "Age"))] = moved;
+            Assert.Same(moved, source.GetGroupItems("Other").Single());
+            Assert.DoesNotContain(source.GetGroupItems("<default>"), i => i.FieldName == "Age");
+
+            var declared = new DataFormTextItem { FieldName = "Note", GroupName = "Main" };
+            form.Items = new ObservableCollection<DataFormItem> { declared };
+            Assert.Same(declared, source.GetGroupItems("Main").Single());
+            Assert.Equal(72.46, Item(form, "Weight").GetValue());
+            Assert.DoesNotContain(source.GetGroupItems("<default>"), i => !form.Items.Contains(i));
+            native.Calls.Clear();
+            form.Items.Add(new DataFormTextItem { FieldName = "Extra" });
+            declared.LabelText = "Memo";
+            Assert.Equal(new[] { "Structure <default>", "Editor Note" }, native.Calls);
+
+            form.IsAutoGenerationEnabled = false;
+            var only = new DataFormTextItem { FieldName = "Note", GroupName = "Main" };
+            form.Items = new ObservableCollection<DataFormItem> { only };
+            Assert.Same(only, source.GetGroupItems("Main").Single());
+        }
+
+        [Fact]
+        public void TheBridgeLetsGoOfTheFormWhenDisposed() {
+            Host.Start();
+            var form = new DataFormView { DataObject = new Person() };
+            var native = new RecordingNativeForm();
+            new DataFormBridge(native, new DataFormDataSource(form), form).Dispose();
+
+            form.EditorLabelColor = Color.Blue;
+            form.CommitMode = CommitMode.Manually;
+            Assert.DoesNotContain("Editors", native.Calls);
+            Assert.Equal(CommitMode.LostFocus, native.CommitMode);
         }
     }
 

@@ -73,8 +73,8 @@ namespace DevExpress.XamarinForms.DataForm {
         }
 
         private void DataFormItemsOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
-            // New items are hooked before old ones are unhooked, so an item present in both lists
-            // ends up unsubscribed.
+            // New items are hooked before old ones are unhooked; an item present in both lists (a
+            // move) keeps the one handler it had.
             if(e.NewItems != null)
                 SubscribeItems(e.NewItems);
             if(e.OldItems != null)
@@ -149,6 +149,10 @@ namespace DevExpress.XamarinForms.DataForm {
         void DataFormOnPropertyChanging(object sender, Xamarin.Forms.PropertyChangingEventArgs e) {
             if(e.PropertyName == nameof(DataFormView.DataObject))
                 UnSubscribeDataObject(dataForm.DataObject);
+            if(e.PropertyName == nameof(DataFormView.Items)) {
+                UnSubscribeItems(dataForm.Items);
+                dataForm.Items.CollectionChanged -= DataFormItemsOnCollectionChanged;
+            }
         }
 
         void DataFormOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
@@ -163,6 +167,12 @@ namespace DevExpress.XamarinForms.DataForm {
                     // Pairs with the unsubscribe done in PropertyChanging; a null object is
                     // skipped.
                     SubscribeDataObject(dataForm.DataObject);
+                    break;
+                case nameof(DataFormView.Items):
+                    // Pairs with the unsubscribe done in PropertyChanging.
+                    dataForm.Items.CollectionChanged += DataFormItemsOnCollectionChanged;
+                    SubscribeItems(dataForm.Items);
+                    nativeForm.ViewsStructureChanged();
                     break;
                 case nameof(DataFormView.CommitMode):
                     nativeForm.CommitMode = dataForm.CommitMode;
@@ -187,11 +197,12 @@ namespace DevExpress.XamarinForms.DataForm {
         }
 
         /// <summary>
-        /// Detaches every handler added in the constructor. The form's own PropertyChanging and
-        /// PropertyChanged handlers stay attached, and the subscriber list is cleared.
+        /// Detaches every handler added in the constructor, and the subscriber list is cleared.
         /// </summary>
         public void Dispose() {
             if(dataForm != null) {
+                dataForm.PropertyChanging -= DataFormOnPropertyChanging;
+                dataForm.PropertyChanged -= DataFormOnPropertyChanged;
                 if(dataForm.Items != null) {
                     UnSubscribeItems(dataForm.Items);
                     dataForm.Items.CollectionChanged -= DataFormItemsOnCollectionChanged;

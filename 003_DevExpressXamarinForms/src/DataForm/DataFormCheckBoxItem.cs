@@ -16,11 +16,7 @@ namespace DevExpress.XamarinForms.DataForm {
         public DataFormCheckBoxItem(IDataFormCheckboxItemSettings settings) {
             EditorHorizontalAlignment = settings.EditorHorizontalAlignment;
         }
-        /// <summary>
-        /// The accessor lambda is typed on DataFormSwitchItem, not this class, though the default
-        /// is still Fill.
-        /// </summary>
-        public static readonly BindableProperty EditorHorizontalAlignmentProperty = BindingUtils.Instance.CreateBindableProperty((DataFormSwitchItem o) => o.EditorHorizontalAlignment, LayoutAlignment.Fill);
+        public static readonly BindableProperty EditorHorizontalAlignmentProperty = BindingUtils.Instance.CreateBindableProperty((DataFormCheckBoxItem o) => o.EditorHorizontalAlignment, LayoutAlignment.Fill);
         internal override Type GetDefaultPropertyType() {
             return typeof(bool);
         }

@@ -62,6 +62,7 @@ namespace DevExpress.XamarinForms.DataForm {
             // values each time.
             if(ItemSource == null || !ItemSource.Equals(itemSource)) {
                 ItemSource = itemSource;
+                actualValuePropertyAccessor = null;
                 if(itemSource == null) TryUpdateAutoValues();
                 else MakeActualValues();
                 return true;
@@ -85,9 +86,8 @@ namespace DevExpress.XamarinForms.DataForm {
             // The null check never fires, since ActualItemsSource never returns null.
             if(ActualItemsSource == null || ActualItemsSource.Count <= 0) return -1;
             for(int i = 0; i < ActualItemsSource.Count; i++) {
-                // Compares with Equals on the item's value, so a null member value here throws
-                // NullReferenceException.
-                if(GetActualSourceValue(ActualItemsSource[i]).Equals(value)) return i;
+                // Compares with the static Equals, so a null member value matches only null.
+                if(object.Equals(GetActualSourceValue(ActualItemsSource[i]), value)) return i;
             }
             return -1;
         }
@@ -111,9 +111,9 @@ namespace DevExpress.XamarinForms.DataForm {
             }
         }
         object GetActualSourceValue(object item) {
-            // The accessor is built from the first item's type and then cached, so all items are
-            // expected to share that type.
-            if(actualValuePropertyAccessor == null && !string.IsNullOrEmpty(ValueMember)) {
+            // The accessor is built from the first item's type and cached until the source or
+            // ValueMember changes, so all items of a source are expected to share that type.
+            if(actualValuePropertyAccessor?.PropertyName != ValueMember) {
                 actualValuePropertyAccessor = PropertyAccessor.Create(item.GetType(), ValueMember, null);
             }
             if(actualValuePropertyAccessor != null)

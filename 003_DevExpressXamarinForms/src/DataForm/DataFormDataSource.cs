@@ -149,7 +149,11 @@ namespace DevExpress.XamarinForms.DataForm {
                 ItemsAutoGeneration(dataForm.DataObject, dataForm.IsAutoGenerationEnabled, dataForm.Items as DataFormItemsCollection);
                 break;
             case nameof(dataForm.Items):
+                // A new collection gets the generated items and is cached as a whole, as after a
+                // reset.
                 SubscribeItems(dataForm.Items);
+                ItemsAutoGeneration(dataForm.DataObject, dataForm.IsAutoGenerationEnabled, dataForm.Items as DataFormItemsCollection);
+                ItemsOnCollectionChanged(dataForm.Items, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
                 break;
             case nameof(dataForm.Groups):
                 SubscribeGroups(dataForm.Groups);
@@ -278,9 +282,8 @@ namespace DevExpress.XamarinForms.DataForm {
             for (int i = 0; i < oldItems.Count; i++) {
                 DataFormItem oldItem = (DataFormItem) oldItems[i];
                 DataFormItem newItem = (DataFormItem) newItems[i];
-                // Same field name means the item is treated as already cached in the right place
-                // and skipped.
-                if (oldItem.FieldName == newItem.FieldName) continue;
+                // The same item is already cached in the right place and skipped.
+                if (oldItem == newItem) continue;
 
                 itemsForRemove.Add(oldItem);
                 itemsForAdd.Add(newItem);

@@ -18,16 +18,16 @@ namespace DevExpress.XamarinForms.DataForm {
         public string MinDate {
             get => minDate.ToString(CultureInfo.InvariantCulture);
             set {
-                // Parsed with the current culture, while the getter writes the invariant culture,
-                // so round trips can differ between cultures. Unparsable text is ignored.
-                if(DateTime.TryParse(value, out var result))
+                // Parsed with the invariant culture the getter writes, so a bound reads the same
+                // in every culture. Unparsable text is ignored.
+                if(DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out var result))
                     minDate = result;
             }
         }
         public string MaxDate {
             get => maxDate.ToString(CultureInfo.InvariantCulture);
             set {
-                if(DateTime.TryParse(value, out var result))
+                if(DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out var result))
                     maxDate = result;
             }
         }

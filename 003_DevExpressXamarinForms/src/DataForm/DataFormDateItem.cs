@@ -18,13 +18,10 @@ namespace DevExpress.XamarinForms.DataForm {
 
         public DataFormDateItem() {
         }
-        /// <summary>
-        /// Unlike the other items, this does not pass the settings to the base, so the shared text
-        /// settings are not copied.
-        /// </summary>
-        internal DataFormDateItem(IDataFormDateItemSettings textItem) {
+        internal DataFormDateItem(IDataFormDateItemSettings textItem) : base(textItem) {
             MinDate = textItem.MinDate;
             MaxDate = textItem.MaxDate;
+            DisplayFormat = textItem.DisplayFormat;
         }
 
         public override object Accept(IDataFormItemVisitor visitor) {

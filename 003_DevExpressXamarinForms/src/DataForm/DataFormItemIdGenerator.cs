@@ -7,9 +7,8 @@ namespace DevExpress.XamarinForms.DataForm {
         static int lastId = 0;
         public static string GetNext() {
             lock(lockObject) {
-                ++lastId;
+                return (++lastId).ToString();
             }
-            return lastId.ToString();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DevExpress.XamarinForms.DataForm
         /// </summary>
         public DataFormTimeItem() { }
 
-        internal DataFormTimeItem(IDataFormTimeItemSettings timeItem) { }
+        internal DataFormTimeItem(IDataFormTimeItemSettings timeItem) : base(timeItem) { }
 
         internal override EditorType EditorType { get => EditorType.Time; }
 
