@@ -59,6 +59,21 @@ namespace Tests.Forms {
         }
 
         [Fact]
+        public void NumericEditTakesTypedZerosAndClearedText() {
+            Host.Start();
+            var edit = new NumericEdit();
+            edit.Manager.DecimalSeparator = ".";
+            edit.Manager.Text = "10";
+            Assert.Equal(10m, edit.Value);
+            edit.Manager.Text = null;
+            Assert.Equal(0m, edit.Value);
+            edit.Manager.Text = null;
+            Assert.Equal("0", edit.Manager.Text);
+            edit.Manager.Text = "200";
+            Assert.Equal(200m, edit.Value);
+        }
+
+        [Fact]
         public void CheckEditHoldsThreeStates() {
             Host.Start();
             var edit = new CheckEdit();

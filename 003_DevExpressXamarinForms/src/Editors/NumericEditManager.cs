@@ -47,16 +47,16 @@ namespace DevExpress.XamarinForms.Editors {
 					return;
 				}
 				var oldText = text;
-				text = value;
+				text = value ?? string.Empty;
 				// Text assigned while the manager itself is updating is stored as is; reparsing it
 				// would re-enter the update.
 				if(isProcessing)
 					return;
 				bool zeroSeparatorPrefix = false;
-				// When the value is zero, leading and trailing zeros are trimmed so typing over
-				// "0" yields the new digits, e.g. "05" becomes "5".
+				// When the value is zero, leading zeros are trimmed so typing over "0" yields the
+				// new digits, e.g. "05" becomes "5" and "10" stays "10".
 				if(Value == decimal.Zero) {
-					text = text.Trim('0');
+					text = text.TrimStart('0');
 					zeroSeparatorPrefix = true;
 				}
 				bool decimalSeparatorSuffix = false;
