@@ -11,10 +11,6 @@ namespace Tests {
         static bool started;
 
         public static Application Start() {
-            // The stand-in's main thread has no synchronization context. Without this, xunit's
-            // would wait on the templated-parent bindings of the editor styles, which Xamarin.Forms
-            // resolves asynchronously and which never resolve outside a control template.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             if(!started) {
                 started = true;
                 // Loads the renderers' assemblies, so that Forms.Init registers their renderers.

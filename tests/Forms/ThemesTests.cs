@@ -29,6 +29,9 @@ namespace Tests.Forms {
 
                 edit.BoxMode = BoxMode.Filled;
                 Assert.Equal(Color.FromHex("#0AFFFFFF"), edit.DXDefaultDisabledBackgroundColor);
+                Assert.Equal(Color.FromHex("#1FFFFFFF"), edit.BackgroundColor);
+                Assert.Equal(Color.FromHex("#0AFFFFFF"), edit.DisabledBackgroundColor);
+                Assert.Equal(0.0, edit.DisabledBorderThickness);
                 new CheckEdit();
                 Assert.Single(app.Resources.MergedDictionaries.OfType<DarkTheme>());
 

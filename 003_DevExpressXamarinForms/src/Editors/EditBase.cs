@@ -370,15 +370,15 @@ namespace DevExpress.XamarinForms.Editors {
             get { return (Thickness)GetValue(BoxMarginProperty); }
             internal set { SetValue(BoxMarginPropertyKey, value); }
         }
-        internal Color DXDefaultBackgroundColor {
+        public Color DXDefaultBackgroundColor {
             get { return (Color)GetValue(DXDefaultBackgroundColorProperty); }
             set { SetValue(DXDefaultBackgroundColorProperty, value); }
         }
-        internal Color DXDefaultDisabledBackgroundColor {
+        public Color DXDefaultDisabledBackgroundColor {
             get { return (Color)GetValue(DXDefaultDisabledBackgroundColorProperty); }
             set { SetValue(DXDefaultDisabledBackgroundColorProperty, value); }
         }
-        internal double DXDefaultDisabledBorderThickness {
+        public double DXDefaultDisabledBorderThickness {
             get { return (double)GetValue(DXDefaultDisabledBorderThicknessProperty); }
             set { SetValue(DXDefaultDisabledBorderThicknessProperty, value); }
         }

@@ -516,7 +516,7 @@ namespace DevExpress.XamarinForms.Editors.Themes {
 			pressedIconColorSetter.Value = ((global::Xamarin.Forms.Internals.DynamicResource)pressedIconColorMarkup.ProvideValue(pressedIconColorServices));
 			((global::System.Collections.Generic.ICollection<global::Xamarin.Forms.Setter>)buttonStyle.Setters).Add(pressedIconColorSetter);
 			disabledIconColorSetter.Property = global::DevExpress.XamarinForms.Editors.SimpleButton.DisabledIconColorProperty;
-			disabledIconColorExtension.Key = "DXButtonIconColor";
+			disabledIconColorExtension.Key = "DXButtonDisabledTextColor";
 			global::Xamarin.Forms.Xaml.DynamicResourceExtension disabledIconColorMarkup = disabledIconColorExtension;
 			global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider disabledIconColorServices = new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider();
 			global::Xamarin.Forms.Xaml.Internals.SimpleValueTargetProvider disabledIconColorTarget = new global::Xamarin.Forms.Xaml.Internals.SimpleValueTargetProvider(new object[] {

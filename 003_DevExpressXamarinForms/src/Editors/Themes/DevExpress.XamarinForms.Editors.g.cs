@@ -8,8 +8,8 @@ namespace DevExpress.XamarinForms.Editors.Themes {
             Setter DynamicSetter(BindableProperty property, string key) {
                 return new Setter { Property = property, Value = new DynamicResource(key) };
             }
-            Setter TemplatedParentSetter(BindableProperty property, string path) {
-                return new Setter { Property = property, Value = new Binding(path, source: RelativeBindingSource.TemplatedParent) };
+            Setter SelfSetter(BindableProperty property, string path) {
+                return new Setter { Property = property, Value = new Binding(path, source: RelativeBindingSource.Self) };
             }
             Setter FontSizeSetter(BindableProperty property, NamedSize size) {
                 return new Setter { Property = property, Value = Device.GetNamedSize(size, typeof(Label)) };
@@ -43,9 +43,9 @@ namespace DevExpress.XamarinForms.Editors.Themes {
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultBackgroundColorProperty, "DXEditBaseOutlinedBackgroundColor"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBackgroundColorProperty, "DXEditBaseDisabledOutlinedBackgroundColor"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.DXDefaultDisabledBorderThicknessProperty, "DXEditBaseDisabledOutlinedBorderThickness"));
-            editBaseStyle.Setters.Add(TemplatedParentSetter(VisualElement.BackgroundColorProperty, "DXDefaultBackgroundColor"));
-            editBaseStyle.Setters.Add(TemplatedParentSetter(EditBase.DisabledBackgroundColorProperty, "DXDefaultDisabledBackgroundColor"));
-            editBaseStyle.Setters.Add(TemplatedParentSetter(EditBase.DisabledBorderThicknessProperty, "DXDefaultDisabledBorderThickness"));
+            editBaseStyle.Setters.Add(SelfSetter(VisualElement.BackgroundColorProperty, "DXDefaultBackgroundColor"));
+            editBaseStyle.Setters.Add(SelfSetter(EditBase.DisabledBackgroundColorProperty, "DXDefaultDisabledBackgroundColor"));
+            editBaseStyle.Setters.Add(SelfSetter(EditBase.DisabledBorderThicknessProperty, "DXDefaultDisabledBorderThickness"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.TextColorProperty, "DXEditBaseTextColor"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.LabelColorProperty, "DXEditBaseLabelColor"));
             editBaseStyle.Setters.Add(DynamicSetter(EditBase.IconColorProperty, "DXEditBaseIconColor"));
