@@ -28,7 +28,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			base.OnElementChanged(e);
 			if(e.NewElement != null) {
 				Control.Formatter = new ItemFormatterWrapper(Element.ItemFormatter);
-				// Handlers are attached on every new element and detached only in Dispose.
+				// Handlers are attached once, on the first element, and detached only in Dispose;
+				// the reused native control keeps them for later elements.
+				if(e.OldElement != null)
+					return;
 				Control.TextChanged += OnControlTextChanged;
 				Control.FocusChange += OnControlFocusChanged;
 				Control.SelectionChanged += OnControlSelectionChanged;
@@ -215,9 +218,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Controller.SendSuggestionChosen();
 		}
 		void OnControlQuerySubmitted(object sender, Xamarin.Android.Editors.AutoCompleteEdit.QuerySubmittedEventArgs e) {
+			// Plain typed text is submitted too; the chosen suggestion is then null.
 			var select = e.ChosenSuggestion as CSObjectWrapper;
-			if(select == null)
-				return;
+			Element.ChosenSuggestion = select?.item;
 			Controller.SendQuerySubmited();
 		}
 		void UpdateText() {

@@ -26,8 +26,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			if(weakEditor.TryGetTarget(out editor) && weakContext.TryGetTarget(out context)) {
 				float density = context.Resources.DisplayMetrics.Density;
 				// Each edge is divided by density and rounded half up; at density 2.75 a 33 px
-				// margin gives 12.5, stored as 12.5f.
-				editor.BoxMargin = new Thickness(margin.Left / density + 0.5f, margin.Top / density + 0.5f, margin.Right / density + 0.5f, margin.Bottom / density + 0.5f);
+				// margin gives 12.
+				editor.BoxMargin = new Thickness((int)(margin.Left / density + 0.5f), (int)(margin.Top / density + 0.5f), (int)(margin.Right / density + 0.5f), (int)(margin.Bottom / density + 0.5f));
 			}
 		}
 	}

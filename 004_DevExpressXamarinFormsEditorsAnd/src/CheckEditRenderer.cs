@@ -102,8 +102,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		protected override void Dispose(bool disposing) {
 			if(disposing) {
-				// Detaches the listener so value changes are not routed to a disposed renderer.
+				// Detaches the listener so value changes are not routed to a disposed renderer, and
+				// drops a pending image load.
 				Control.Listener = null;
+				CancelDrawableUpdate();
 			}
 			base.Dispose(disposing);
 		}
@@ -278,13 +280,14 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				stateListDrawable.AddState(Constants.DefaultState.ToArray(), uncheckedDrawable);
 				checkboxDrawable = stateListDrawable;
 			}
-			// A cancelled request drops its result; a newer one applies its own.
-			if(!token.IsCancellationRequested) {
-				Device.BeginInvokeOnMainThread(() => {
+			// A cancelled request drops its result, also when cancelled while the result waits for
+			// the main thread; a newer one applies its own.
+			Device.BeginInvokeOnMainThread(() => {
+				if(!token.IsCancellationRequested) {
 					Control.CheckboxDrawable = checkboxDrawable;
 					Element.NativeSizeChanged();
-				});
-			}
+				}
+			});
 		}
 	}
 	public static class ValueConverters {

@@ -193,13 +193,13 @@ namespace DevExpress.XamarinForms.Editors.Android {
             });
         }
         /// <summary>
-        /// A new adapter is built on every template change, so the font, padding and selected
-        /// background must be reapplied before it is attached.
+        /// A new adapter is built on every template change, so the font, padding, selected
+        /// background, text tint and filter expression must be reapplied before it is attached.
         /// </summary>
         void UpdateAdapter() {
             this.adapter = Element.ItemTemplate != null ? new TemplatedItemSourceAdapter(Context, Element.CollectionWrapper, new TemplatedViewProvider(Element, Element.ItemTemplate, true, Context)) : new ItemSourceAdapter(Context, Element.CollectionWrapper, Element.ItemFormatter);
-            // Text tint and filter expression are not reapplied here; after a template change they
-            // stay on the old adapter until their own properties change.
+            UpdateItemTextTint();
+            UpdateFilterExpression();
             UpdateDropDownSelectedItemBackgroundColor();
             UpdateDropDownItemFont();
             UpdateDropDownItemPadding();

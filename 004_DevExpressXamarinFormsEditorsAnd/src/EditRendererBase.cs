@@ -48,14 +48,17 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				defaultFontTextSize = 0f;
 				defaultBottomFontTextSize = 0f;
 				defaultLabelFontTextSize = 0f;
-				Controller.IconClickedHandlerChanged += IconClickedHandlerChanged;
 				// Weak references let the box listener avoid keeping the element or context alive
 				// after the renderer goes away.
 				boxModeChangedListener = new BoxModeChangedListener(new WeakReference<EditBase>(Element), new WeakReference<global::Android.Content.Context>(editBase.Context));
 				editBase.SetOnBoxMarginChangedListener(boxModeChangedListener);
 			}
+			// The icon handler changes are followed on the current element only.
+			if(e.OldElement != null)
+				((TController)e.OldElement).IconClickedHandlerChanged -= IconClickedHandlerChanged;
 			if(e.NewElement == null)
 				return;
+			Controller.IconClickedHandlerChanged += IconClickedHandlerChanged;
 			// Render is suspended while every setting is pushed, so the native control redraws
 			// once and not once per property.
 			Control.SuspendRender();
@@ -508,7 +511,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 					Control.BorderMode = DevExpress.Xamarin.Android.Editors.BorderMode.Filled;
 					break;
 				default:
-					// Only Standard and Outline are mapped. Any other BoxMode value throws here.
+					// Only Outlined and Filled are mapped. Any other BoxMode value throws here.
 					throw new InvalidEnumArgumentException("The TextEdit does not support the specified BorderMode value.");
 			}
 			Element.NativeSizeChanged();

@@ -34,8 +34,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
             base.OnElementChanged(e);
 
             // Handlers are attached in UpdateAll, so they are detached here when the element is
-            // swapped.
+            // swapped, with the old element's manager handler.
             if(e.OldElement != null) {
+                e.OldElement.Manager.TextChanged -= Manager_TextChanged;
                 Control.TextChanged -= TextChanged;
                 Control.UpClicked -= UpClicked;
                 Control.DownClicked -= DownClicked;
@@ -128,6 +129,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
                     return;
                 case nameof(Element.IsUpDownIconVisible):
                     UpdateUpIconVisibility();
+                    UpdateDownIconVisibility();
                     return;
                 case nameof(Element.DownIconColor):
                     UpdateDownIconColor();

@@ -38,10 +38,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				SetNativeControl(CreateNativeControl());
 				Control.SetOnClickListener(this);
 				Control.SetOnTouchListener(this);
+				// Resetting to zero makes UpdateFont capture the native default typeface and size
+				// of the new control; a later element keeps them, so it can restore them.
+				defaultTextSize = 0f;
 			}
-			// Resetting to zero makes UpdateFont capture the native default typeface and size
-			// again for the new element.
-			defaultTextSize = 0f;
 			// BeginInit and EndInit wrap the full update so the native button can apply all
 			// properties as one batch.
 			Control.BeginInit();
@@ -167,10 +167,14 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 			if(Element.IconVisible && Element.Icon != null) {
 				// The icon drawable is loaded off the UI thread; only the assignment and the size
-				// notification are marshalled back to the main thread.
+				// notification are marshalled back to the main thread, and only while the element
+				// still shows this icon.
+				var icon = Element.Icon;
 				Task.Factory.StartNew(async () => {
-					var drawable = await ImageConverter.ToDrawableAsync(Element.Icon);
+					var drawable = await ImageConverter.ToDrawableAsync(icon);
 					Device.BeginInvokeOnMainThread(() => {
+						if(Element == null || !Element.IconVisible || Element.Icon != icon)
+							return;
 						Control.Icon = drawable;
 						((VisualElement)Element).NativeSizeChanged();
 					});
@@ -178,8 +182,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				.ConfigureAwait(false);
 			}
 			else {
-				// A hidden or missing icon is cleared at once, so a load that is still running can
-				// still set the icon afterwards.
+				// A hidden or missing icon is cleared at once, and a load that is still running
+				// leaves it so.
 				Control.Icon = null;
 				((VisualElement)Element).NativeSizeChanged();
 			}

@@ -30,7 +30,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		protected override void OnElementChanged(global::Xamarin.Forms.Platform.Android.ElementChangedEventArgs<TEditElement> e) {
 			base.OnElementChanged(e);
 			// Native listeners are attached only once, on the first element; element-level
-			// selection requests are moved from the old to the new element on each change.
+			// selection requests are moved from the old to the new element on each change, and
+			// the old element's icon handler changes are no longer followed.
 			if(e.OldElement == null) {
 				Control.SelectionChanged += OnSelectionChanged;
 				Control.FocusChange += Control_FocusChange;
@@ -39,6 +40,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				Controller.IconClickedHandlerChanged += IconClickedHandlerChanged;
 			} else {
 				e.OldElement.SelectionSet -= OnSelectionSet;
+				((TController)e.OldElement).IconClickedHandlerChanged -= IconClickedHandlerChanged;
 			}
 			if(e.NewElement != null) {
 				e.NewElement.SelectionSet += OnSelectionSet;
@@ -127,6 +129,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			UpdateKeyboard();
 			UpdateLimitTextByMaxCharacterCount();
 			UpdateReadOnly();
+			// Text is applied before cursor and selection: their offsets refer to it, and a new
+			// native text moves the cursor to its start.
+			UpdateText();
 			// Cursor and selection are pushed only when set explicitly on the element, so defaults
 			// never steal focus while the view is built.
 			cursorPositionChangePending = Element.IsSet(TextEditBase.CursorPositionProperty);
@@ -137,8 +142,6 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			if(selectionChangePending) {
 				UpdateSelection();
 			}
-			// Text is applied after cursor and selection.
-			UpdateText();
 			UpdateMaxCharacterCount();
 			UpdateCharacterCounterIndent();
 			UpdateReturnType();

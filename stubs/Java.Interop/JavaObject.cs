@@ -27,7 +27,8 @@ namespace Java.Interop {
             { TabControlEmulation.ListenerClassName, new TabControlEmulation.ItemsChangedListener() },
             { DrawerViewEmulation.ClassName, new DrawerViewEmulation() },
             { DrawerViewEmulation.AdapterClassName, new DrawerViewEmulation.Adapter() },
-            { DrawerViewEmulation.ListenerClassName, new DrawerViewEmulation.ContentChangedListener() }
+            { DrawerViewEmulation.ListenerClassName, new DrawerViewEmulation.ContentChangedListener() },
+            { SimpleButtonEmulation.ClassName, new SimpleButtonEmulation() }
         };
         static long lastHandle;
 
@@ -127,7 +128,7 @@ namespace Java.Interop {
         /// <summary>
         /// A call made by a binding on the Java object: "setX" keeps its argument(s) under X,
         /// "getX"/"isX" answer the (first) one kept, "resetX" drops it, "addX"/"removeX"/"clearX" keep the
-        /// list under X.
+        /// list under X. A new text drops the selection, as it puts a text view's cursor at its start.
         /// </summary>
         internal object Invoke(string member, object[] args) {
             string name = member.Substring(0, member.IndexOf('.'));
@@ -135,9 +136,11 @@ namespace Java.Interop {
                 return emulated;
             lock(Fields) {
                 string key;
-                if(args.Length > 0 && (key = After(name, "set")) != null)
+                if(args.Length > 0 && (key = After(name, "set")) != null) {
                     Fields[key] = args.Length == 1 ? args[0] : args;
-                else if((key = After(name, "get")) != null || (key = After(name, "is")) != null) {
+                    if(key == "Text")
+                        Fields.Remove("Selection");
+                } else if((key = After(name, "get")) != null || (key = After(name, "is")) != null) {
                     Fields.TryGetValue(key, out object value);
                     return value is object[] all ? all[0] : value;
                 } else if(args.Length == 0 && (key = After(name, "reset")) != null)

@@ -50,6 +50,19 @@ namespace Tests.Renderers {
             var adapter = Peer<Droid.SimpleComboBoxAdapter>(Of(native).Fields["Adapter"]);
             Call(Listener(native, "SuggestionChosenListener"), "onSuggestionChosen.(Lcom/devexpress/editors/AutoCompleteEdit;Ljava/lang/Object;)V", native, adapter.GetItem(0));
             Assert.Equal(new object[] { AutoCompleteEditTextChangeReason.UserInput, "apricot" }, events);
+
+            // The typed text is submitted without a suggestion.
+            edit.QuerySubmitted += (s, e) => events.Add(edit.ChosenSuggestion ?? edit.Text);
+            Call(Listener(native, "QuerySubmittedListener"), "onQuerySubmitted.(Lcom/devexpress/editors/AutoCompleteEdit;Ljava/lang/CharSequence;Ljava/lang/Object;)V", native, "apr", null);
+            Assert.Equal(new object[] { AutoCompleteEditTextChangeReason.UserInput, "apricot", "apr" }, events);
+
+            // The renderer shows another editor: its text changes are told once.
+            var next = new AutoCompleteEdit();
+            next.TextChanged += (s, e) => events.Add(e.Reason);
+            ((Xamarin.Forms.Platform.Android.IVisualElementRenderer)native.Parent).SetElement(next);
+            Call(Listener(native, "TextChangedListener"), "onTextChanged.(Lcom/devexpress/editors/AutoCompleteEdit;Ljava/lang/CharSequence;I)V",
+                native, "b", (int)Droid.AutoCompleteTextChangeReason.UserInput);
+            Assert.Equal(new object[] { AutoCompleteEditTextChangeReason.UserInput, "apricot", "apr", AutoCompleteEditTextChangeReason.UserInput }, events);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using DevExpress.XamarinForms.Editors;
 using Xunit;
 using static Tests.Renderers.Jvm;
@@ -91,6 +93,19 @@ namespace Tests.Renderers {
             native.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Up, 0, 0, 0));
             native.PerformClick();
             Assert.Equal(new[] { "pressed", "released", "clicked" }, events);
+
+            // An icon hidden while it loads stays hidden once it has loaded.
+            var image = new TaskCompletionSource<System.IO.Stream>();
+            var loading = new ManualResetEventSlim();
+            button.Icon = Xamarin.Forms.ImageSource.FromStream(token => { loading.Set(); return image.Task; });
+            Assert.True(loading.Wait(TimeSpan.FromMinutes(1)));
+            button.IconVisible = false;
+            image.SetResult(new System.IO.MemoryStream(new byte[] { 1 }));
+            Assert.False(SpinWait.SpinUntil(() => Field(native, "Icon") != null, TimeSpan.FromSeconds(1)));
+
+            // A button without a font of its own, shown after one with a font, has the native 14 sp.
+            ((Xamarin.Forms.Platform.Android.IVisualElementRenderer)native.Parent).SetElement(new SimpleButton { FontFamily = null, FontSize = -1 });
+            Assert.Equal(14 * Context.Resources.DisplayMetrics.ScaledDensity, native.TextSize);
         }
     }
 }

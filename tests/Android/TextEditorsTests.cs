@@ -25,6 +25,10 @@ namespace Tests.Renderers {
             Assert.Equal("abcd", edit.Text);
             edit.Text = "x";
             Assert.Equal("x", Field(native, "Text"));
+
+            Call(Listener(native, "OnBoxMarginChangedListener"), "onChange.(Landroid/graphics/Rect;)V", new global::Android.Graphics.Rect(24, 24, 25, 25));
+            Assert.Equal(new Xamarin.Forms.Thickness(12, 12, 13, 13), edit.BoxMargin);
+            Assert.Equal(new object[] { 2, 2 }, Field(Render<Droid.TextEdit>(new TextEdit { Text = "abc", CursorPosition = 2 }), "Selection"));
         }
 
         [Fact]
@@ -66,6 +70,15 @@ namespace Tests.Renderers {
             edit.ErrorIconClicked += (s, e) => clicks.Add("error");
             Call(Listener(native, "ErrorIconClickedListener"), click, native);
             Assert.Equal(new[] { "start", "clear", "error" }, clicks);
+
+            // The renderer shows another editor: that one's handlers are followed, the first one's no longer.
+            var next = new PasswordEdit();
+            ((IVisualElementRenderer)native.Parent).SetElement(next);
+            next.StartIconClicked += (s, e) => clicks.Add("next start");
+            edit.EndIconClicked += (s, e) => clicks.Add("end again");
+            Call(Listener(native, "StartIconClickedListener"), click, native);
+            Assert.Equal(new[] { "start", "clear", "error", "next start" }, clicks);
+            Assert.Null(Field(native, "EndIconClickedListener"));
         }
 
         [Fact]
@@ -75,6 +88,8 @@ namespace Tests.Renderers {
             var native = Render<Droid.NumericEdit>(edit);
             Assert.Equal("5", Field(native, "Text"));
             Assert.Equal(true, Field(native, "UpImageEnabled"));
+            edit.IsUpDownIconVisible = true;
+            Assert.Equal(true, Field(native, "DownIconVisible"));
             Call(Listener(native, "UpClickListener"), "onClick.(Landroid/view/View;)V", native);
             Assert.Equal(6m, edit.Value);
 
@@ -90,6 +105,14 @@ namespace Tests.Renderers {
             edit.IsEnabled = false;
             Assert.False(native.Enabled);
             Assert.Equal(false, Field(native, "DownImageEnabled"));
+
+            // The editor moves to another renderer once its first one shows another editor and goes away.
+            var renderer = (IVisualElementRenderer)native.Parent;
+            renderer.SetElement(new NumericEdit());
+            ((global::Android.Views.View)renderer).Dispose();
+            native = Render<Droid.NumericEdit>(edit);
+            edit.Value = 3;
+            Assert.Equal("3", Field(native, "Text"));
         }
     }
 }

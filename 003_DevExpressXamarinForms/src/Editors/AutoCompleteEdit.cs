@@ -67,7 +67,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         /// <summary>
-        /// The suggestion the user chose last.
+        /// The suggestion the user chose last; null once plain typed text is submitted.
         /// </summary>
         public object ChosenSuggestion { get; internal set; }
 
