@@ -24,6 +24,17 @@ namespace Tests.Renderers {
             Assert.Equal(true, ValueConverter.ConvertFromNative(typeof(bool), ValueConverter.ConvertToNative(true, null)));
             Assert.Equal(date, ValueConverter.ConvertFromNative(typeof(string), new Java.Util.Date(new DateTimeOffset(date).ToUnixTimeMilliseconds())));
             Assert.Equal("x", ValueConverter.ConvertFromNative(typeof(int), new Java.Lang.String("x")));
+
+            // In a zone whose offset in May differs from its offset in January 1970.
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Europe/Berlin");
+            TimeZoneInfo.ClearCachedData();
+            try {
+                Assert.Equal(date, ValueConverter.ConvertFromNative(typeof(DateTime), ValueConverter.ConvertToNative(date, null)));
+            } finally {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]

@@ -102,11 +102,13 @@ namespace Tests.Renderers {
         [Fact]
         public void AFormOfDeclaredItemsShowsThem() {
             Host.Start();
-            var form = new DataFormView { DataObject = new Account(), IsAutoGenerationEnabled = false };
+            var form = new DataFormView { DataObject = new Account(), IsAutoGenerationEnabled = false, IsLastRowSeparatorVisible = true };
             form.Items.Add(new DataFormTextItem { FieldName = "Login" });
             form.Items.Add(new DataFormTextItem { FieldName = "Email", GroupName = "Mail" });
+            form.Groups.Add(new DataFormGroup("Mail") { IsLastRowSeparatorVisible = false });
             List<JavaObject> editors = Render(form, out Droid.DataFormView native);
             Assert.Equal(new object[] { "ann", "ann@example.com" }, editors.Select(Value));
+            Assert.Equal(new object[] { true, false }, ((IList<JavaObject>)Of(native).Fields["Groups"]).Select(group => Field(group, "LastRowSeparatorVisible")));
 
             // An item added to one group leaves the user's input in another group alone.
             Type(editors[1], "typed");

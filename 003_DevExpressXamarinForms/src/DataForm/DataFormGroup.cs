@@ -130,15 +130,15 @@ namespace DevExpress.XamarinForms.DataForm {
 
         public Color RowSeparatorColor {
             get { return (Color)GetValue(RowSeparatorColorProperty); }
-            set { SetValue(RowSeparatorColorProperty, value); }
+            set { SetValueAndRemember(RowSeparatorColorProperty, value); }
         }
         public double RowSeparatorThickness {
             get { return (double)GetValue(RowSeparatorThicknessProperty); }
-            set { SetValue(RowSeparatorThicknessProperty, value); }
+            set { SetValueAndRemember(RowSeparatorThicknessProperty, value); }
         }
         public bool IsLastRowSeparatorVisible {
             get { return (bool)GetValue(IsLastRowSeparatorVisibleProperty); }
-            set { SetValue(IsLastRowSeparatorVisibleProperty, value); }
+            set { SetValueAndRemember(IsLastRowSeparatorVisibleProperty, value); }
         }
         internal Color ContentBackgroundColor {
             get { return (Color)GetValue(ContentBackgroundColorProperty); }

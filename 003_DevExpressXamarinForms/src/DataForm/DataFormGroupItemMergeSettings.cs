@@ -16,7 +16,10 @@ namespace DevExpress.XamarinForms.DataForm {
             nameof(DataFormGroup.HeaderFontFamily),
             nameof(DataFormGroup.HeaderFontSize),
             nameof(DataFormGroup.HeaderPadding),
-            nameof(DataFormGroup.IsHeaderVisible)
+            nameof(DataFormGroup.IsHeaderVisible),
+            nameof(DataFormGroup.RowSeparatorColor),
+            nameof(DataFormGroup.RowSeparatorThickness),
+            nameof(DataFormGroup.IsLastRowSeparatorVisible)
         };
     }
 }

@@ -69,7 +69,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
                 HeaderVisible = group.IsHeaderVisible,
                 SeparatorColor = group.RowSeparatorColor.ToAndroid(),
                 SeparatorThickness = (int)GetNativeDimensionValue(group.RowSeparatorThickness, displayMetrics),
-                LastRowSeparatorVisible = xfDataForm.IsLastRowSeparatorVisible,
+                LastRowSeparatorVisible = group.IsLastRowSeparatorVisible,
                 Collapsed = group.IsCollapsed,
                 Collapsable = group.AllowCollapse,
                 HeaderFontSize = (float)group.HeaderFontSize,
@@ -124,9 +124,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
                 info.HeaderFontColor = xfDataForm.GroupHeaderTextColor.ToAndroid();
             }
             if(group.GetActualValue(o => o.HeaderFontSize) == null) {
-                // The size is cast to int before float, so a form-level 15.5 becomes 15. A size
-                // set on the group keeps its fraction.
-                info.HeaderFontSize = (float)(int)xfDataForm.GroupHeaderFontSize;
+                info.HeaderFontSize = (float)xfDataForm.GroupHeaderFontSize;
             }
             if(group.GetActualValue(o => o.HeaderPadding) == null) {
                 Thickness xfPadding = xfDataForm.GroupHeaderPadding;

@@ -48,6 +48,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
                         break;
                     }
             }
+            base.OnElementPropertyChanged(sender, e);
         }
 
         void UpdateLayoutParams() {

@@ -50,15 +50,14 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
 
         /// <summary>
         /// A field may appear in several groups, so every (group index, item index) pair whose
-        /// FieldName matches is returned, in group order. The scan stops early and returns the
-        /// pairs found so far at the first group with no item list.
+        /// FieldName matches is returned, in group order. A group with no item list is skipped.
         /// </summary>
         List<Tuple<int, int>> GetPathForProperty(string propertyName) {
             List<Tuple<int, int>> result = new List<Tuple<int, int>>();
             foreach (var group in dataSource.GetGroups()) {
                 var items = dataSource.GetGroupItems(group.GroupName);
                 if (items == null) {
-                    return result;
+                    continue;
                 }
 
                 int groupIndex = dataSource.GetGroupIndex(group.GroupName);

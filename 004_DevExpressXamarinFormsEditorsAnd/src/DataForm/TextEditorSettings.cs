@@ -185,9 +185,9 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         }
 
         public static DateTime DateTimeFromLong(long date) {
-            // Reverses DateTimeToLong: it adds the milliseconds to the epoch converted to local
-            // time.
-            var value = unixTimeStart.ToLocalTime().Add(TimeSpan.FromMilliseconds(date));
+            // Reverses DateTimeToLong: it adds the milliseconds to the epoch and converts the
+            // result to local time by the offset at that date.
+            var value = unixTimeStart.Add(TimeSpan.FromMilliseconds(date)).ToLocalTime();
             return value;
         }
 
@@ -259,8 +259,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
 
         public static global::Android.Graphics.Bitmap GetBitmapStreamImageSource(StreamImageSource imageSource) {
             // Blocks the calling thread until the stream task completes.
-            var stream = imageSource.Stream.Invoke(System.Threading.CancellationToken.None).Result;
-            return global::Android.Graphics.BitmapFactory.DecodeStream(stream);
+            using (var stream = imageSource.Stream.Invoke(System.Threading.CancellationToken.None).Result)
+                return global::Android.Graphics.BitmapFactory.DecodeStream(stream);
         }
 
         public static global::Android.Graphics.Bitmap GetBitmapUriImageSource(UriImageSource uriImageSource, global::Android.Content.Context context) {
