@@ -84,9 +84,9 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
 		/// returning true stops the native tap handling.
 		/// </summary>
 		void NativeTabControlTabItemTapped(object sender, Com.Devexpress.Navigation.TabControl.TabItemTappedEventArgs e) {
-			var tp = xfTabControl;
-			if(tp == null) return;
-			e.P1.Cancel = tp.RaiseItemHeaderTapped(e.P0);
+			var tabs = xfTabControl;
+			if(tabs == null) return;
+			e.P1.Cancel = tabs.RaiseItemHeaderTapped(e.P0);
 		}
 		/// <summary>
 		/// Each Apply method returns true once it handles the property, so the chain stops at the
@@ -177,11 +177,11 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
 					// matches, the native index is left unchanged; with duplicates the last match
 					// wins.
 					if(tabView.ItemsSource != null) {
-						int n = 0;
+						int index = 0;
 						foreach(var item in tabView.ItemsSource) {
 							if(item == tabView.SelectedItem)
-								tabControl.SelectedItemIndex = n;
-							n++;
+								tabControl.SelectedItemIndex = index;
+							index++;
 						}
 					} else if(tabView.SelectedItem != null && tabView.SelectedItem is TabItem) {
 						tabControl.SelectedItemIndex = tabView.GetIndex((TabItem)tabView.SelectedItem);
