@@ -55,7 +55,7 @@ namespace Navigation.XF.Droid.DrawerView {
             this.xfDrawer = drawerView;
             // The adapter must be set before the settings loop, because the content properties are
             // passed through the same data provider.
-            nativeDrawerView.Adapter = (IDrawerViewAdapter)dataProvider.DataProvider;
+            nativeDrawerView.Adapter = dataProvider.DataProvider;
             // Every public property declared directly on IDrawer is applied once by name, so a
             // newly added property is pushed at startup only if one of the Apply methods handles
             // its name.
@@ -137,7 +137,7 @@ namespace Navigation.XF.Droid.DrawerView {
                     nativeView.AreGesturesEnabled = drawer.AreGesturesEnabled;
                     return true;
                 case nameof(drawer.BackgroundColor):
-                    ((Android.Views.View)(nativeView)).SetBackgroundColor(drawer.BackgroundColor.ToAndroid());
+                    nativeView.SetBackgroundColor(drawer.BackgroundColor.ToAndroid());
                     return true;
                 default:
                     return false;
