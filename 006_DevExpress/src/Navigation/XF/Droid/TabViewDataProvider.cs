@@ -125,7 +125,7 @@ namespace Navigation.XF.Droid {
 			}
 		}
 		protected override HeaderItemModel GetItemHeaderModel(View headerContent) {
-			var headerItemModel = new HeaderItemModel("", (Drawable)null);
+			var headerItemModel = new HeaderItemModel("", null);
 			headerItemModel.View = headerContent;
 			return headerItemModel;
 		}
@@ -135,7 +135,7 @@ namespace Navigation.XF.Droid {
 		/// arrives.
 		/// </summary>
 		protected override HeaderItemModel GetItemHeaderModel(string headerText, ImageSource headerIcon) {
-			var resultModel = new HeaderItemModel(headerText, (Drawable)null);
+			var resultModel = new HeaderItemModel(headerText, null);
 			Task.Factory.StartNew(async() => {
 				var headerIconDrawable = await headerIcon.ToDrawableAsync();
 				Device.BeginInvokeOnMainThread(() => {
