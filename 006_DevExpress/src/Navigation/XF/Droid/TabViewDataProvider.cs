@@ -230,8 +230,7 @@ namespace Navigation.XF.Droid {
 		public void ClearItemsSetChangedListener() {
 		}
 		public Java.Lang.Object GetFragment(int index) {
-			var xfPage = (Page)xfProvider.GetPage(index);
-			return FragmentContainer.CreateInstance(xfPage);
+			return FragmentContainer.CreateInstance((Page)xfProvider.GetPage(index));
 		}
 		public HeaderItemModel GetHeaderView(ViewGroup container, int index) {
 			return this.xfProvider.GetHeaderView(index);
