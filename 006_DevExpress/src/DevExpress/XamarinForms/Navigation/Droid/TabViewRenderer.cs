@@ -46,7 +46,7 @@ namespace DevExpress.XamarinForms.Navigation.Droid {
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) {
             base.OnElementPropertyChanged(sender, e);
-            if (sender is TabView tabView) {
+            if (sender is TabView) {
                 tabController?.UpdateControll(e.PropertyName);
             }
         }
