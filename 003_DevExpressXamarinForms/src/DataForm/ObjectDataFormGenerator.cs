@@ -39,8 +39,8 @@ namespace DevExpress.XamarinForms.DataForm {
         /// item is built.
         /// </summary>
         protected override bool TryGeneratePropertyItem(PropertyInfo propertyInfo, object dataObject, out DataFormItem propertyItem) {
-            var autoGeneratePropertyInfo = propertyInfo.GetCustomAttribute<DataFormDisplayOptionsAttribute>()?.SkipAutoGenerating ?? false;
-            if (autoGeneratePropertyInfo) {
+            var skipAutoGenerating = propertyInfo.GetCustomAttribute<DataFormDisplayOptionsAttribute>()?.SkipAutoGenerating ?? false;
+            if (skipAutoGenerating) {
                 propertyItem = null;
                 return false;
             }
@@ -65,9 +65,9 @@ namespace DevExpress.XamarinForms.DataForm {
             if (getMethod == null || getMethod.IsStatic || !getMethod.IsPublic) {
                 return false;
             }
-            var edTAttr = propertyInfo.GetCustomAttributes<EditorDataTypeAttribute>().FirstOrDefault();
-            if(edTAttr != null) {
-                propertyItem = EditorTypeResolver.ResolvePropertyItem(edTAttr);
+            var editorDataTypeAttribute = propertyInfo.GetCustomAttributes<EditorDataTypeAttribute>().FirstOrDefault();
+            if(editorDataTypeAttribute != null) {
+                propertyItem = EditorTypeResolver.ResolvePropertyItem(editorDataTypeAttribute);
             }
             if(propertyItem == null) {
                 propertyItem = EditorTypeResolver.ResolvePropertyItem(propertyInfo.PropertyType);
