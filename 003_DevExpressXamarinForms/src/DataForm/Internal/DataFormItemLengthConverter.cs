@@ -17,9 +17,9 @@ namespace DevExpress.XamarinForms.DataForm.Internal {
             // of device locale.
             if (double.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out result))
                 return Fixed(result);
-            object d;
-            if (TryParse(value, out d))
-                return d;
+            object starLength;
+            if (TryParse(value, out starLength))
+                return starLength;
 
             // Any text that is neither a number nor a star form throws.
             throw new FormatException();
@@ -35,9 +35,9 @@ namespace DevExpress.XamarinForms.DataForm.Internal {
                 return true;
             }
 
-            double pixels;
-            if (value.EndsWith("*", StringComparison.Ordinal) && double.TryParse(value.Substring(0, value.Length - 1), NumberStyles.Number, CultureInfo.InvariantCulture, out pixels)) {
-                result = new DataFormItemLength(pixels, DataFormItemLengthUnitType.Star);
+            double weight;
+            if (value.EndsWith("*", StringComparison.Ordinal) && double.TryParse(value.Substring(0, value.Length - 1), NumberStyles.Number, CultureInfo.InvariantCulture, out weight)) {
+                result = new DataFormItemLength(weight, DataFormItemLengthUnitType.Star);
                 return true;
             }
             result = null;
