@@ -26,16 +26,16 @@ namespace DevExpress.XamarinForms.DataForm {
     {
         public DataFormDataObjectSubscriber(Action<string> onChanged, IReadOnlyCollection<string> knownFieldNames) : base(onChanged, knownFieldNames){}
         public override void SubscribeIfNeeded(object dataFormDataObject) {
-            var obj = GetTypedobject(dataFormDataObject);
-            if(obj != null)
-                SubscribeObject(obj);
+            var typedObj = GetTypedObject(dataFormDataObject);
+            if(typedObj != null)
+                SubscribeObject(typedObj);
         }
         public override void UnSubscribeIfNeeded(object dataFormDataObject) {
-            var obj = GetTypedobject(dataFormDataObject);
-            if(obj != null)
-                UnSubscribeObject(obj);
+            var typedObj = GetTypedObject(dataFormDataObject);
+            if(typedObj != null)
+                UnSubscribeObject(typedObj);
         }
-        private T GetTypedobject(object dataFormDataObject) {
+        private T GetTypedObject(object dataFormDataObject) {
             if(dataFormDataObject is T)
                 return dataFormDataObject as T;
             return null;
