@@ -37,8 +37,8 @@ namespace DevExpress.XamarinForms.DataForm {
         bool? isLabelVisible;
         DataFormLabelPosition? labelPosition;
         LayoutAlignment? labelHorizontalAlignment;
-        static readonly GridLengthTypeConverter glConverter = new GridLengthTypeConverter();
-        static readonly Internal.DataFormItemLengthConverter dfilConverter = new Internal.DataFormItemLengthConverter();
+        static readonly GridLengthTypeConverter gridLengthConverter = new GridLengthTypeConverter();
+        static readonly Internal.DataFormItemLengthConverter itemLengthConverter = new Internal.DataFormItemLengthConverter();
         /// <summary>
         /// Null means no width was given; the string properties below parse into these fields.
         /// </summary>
@@ -69,7 +69,7 @@ namespace DevExpress.XamarinForms.DataForm {
                 // Null or empty clears the width; any other text must parse as a GridLength,
                 // otherwise the converter throws out of the setter.
                 if(!string.IsNullOrEmpty(value))
-                    TypedLabelWidth = (GridLength)glConverter.ConvertFromInvariantString(value);
+                    TypedLabelWidth = (GridLength)gridLengthConverter.ConvertFromInvariantString(value);
                 else
                     TypedLabelWidth = null;
             }
@@ -88,7 +88,7 @@ namespace DevExpress.XamarinForms.DataForm {
             get => TypedEditorWidth.HasValue ? TypedEditorWidth.ToString() : DataFormView.EditorWidthProperty.DefaultValue.ToString();
             set {
                 if(!string.IsNullOrEmpty(value))
-                    TypedEditorWidth = (DataFormItemLength)dfilConverter.ConvertFromInvariantString(value);
+                    TypedEditorWidth = (DataFormItemLength)itemLengthConverter.ConvertFromInvariantString(value);
                 else
                     TypedEditorWidth = null;
             }
