@@ -54,11 +54,11 @@ namespace DevExpress.XamarinForms.DataForm {
         public bool ReserveBottomTextLine {
             // Reports the DataFormView default while unset; the getter never returns the stored
             // null.
-            get => (bool)(reserveBottomTextLine ?? (bool)DataFormView.ReserveBottomTextLineProperty.DefaultValue);
+            get => reserveBottomTextLine ?? (bool)DataFormView.ReserveBottomTextLineProperty.DefaultValue;
             set => reserveBottomTextLine = value;
         }
         public bool IsLabelVisible {
-            get => (bool)(isLabelVisible ?? (bool)DataFormView.IsEditorLabelVisibleProperty.DefaultValue);
+            get => isLabelVisible ?? (bool)DataFormView.IsEditorLabelVisibleProperty.DefaultValue;
             set => isLabelVisible = value;
         }
         public string LabelWidth {
