@@ -9,7 +9,7 @@ namespace DevExpress.XamarinForms.DataForm {
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public bool IsFilterEnabled { get; set; }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormPickerItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
         /// <summary>
         /// Attributes cannot hold a DataTemplate, so the template is always null here.
         /// </summary>

@@ -33,6 +33,6 @@ namespace DevExpress.XamarinForms.DataForm {
         }
         DateTime IDataFormDateItemSettings.MinDate => minDate;
         DateTime IDataFormDateItemSettings.MaxDate => maxDate;
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormDateItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -7,6 +7,6 @@ namespace DevExpress.XamarinForms.DataForm {
     public class DataFormMaskedEditorAttribute : DataFormTextEditorAttributeBase, IDataFormMaskedItemSettings {
         public DataFormMaskedEditorAttribute() : base(EditorType.Mask) { }
         public string Mask { get; set; }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormMaskedItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -9,6 +9,6 @@ namespace DevExpress.XamarinForms.DataForm {
         public int MaxLineCount { get; set; } = int.MaxValue;
         public DataFormMultilineEditorAttribute() : base(EditorType.MultilineText) { }
         public int MinLineCount { get; set; }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormMultilineTextItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -10,6 +10,6 @@ namespace DevExpress.XamarinForms.DataForm {
         /// </summary>
         internal override Keyboard DefaultKeyboard { get; } = Xamarin.Forms.Keyboard.Numeric;
         public DataFormNumericEditorAttribute() : base(EditorType.Numeric) { }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormNumericItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -6,6 +6,6 @@ namespace DevExpress.XamarinForms.DataForm {
     /// </summary>
     public class DataFormPasswordEditorAttribute : DataFormTextEditorAttributeBase, IDataFormPasswordItemSettings {
         public DataFormPasswordEditorAttribute() : base(EditorType.Password) { }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormPasswordItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -10,6 +10,6 @@ namespace DevExpress.XamarinForms.DataForm {
         public Color OnColor { get; set; }
         public Color ThumbColor { get; set; }
         public LayoutAlignment EditorHorizontalAlignment { get; set; } = LayoutAlignment.Fill;
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormSwitchItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

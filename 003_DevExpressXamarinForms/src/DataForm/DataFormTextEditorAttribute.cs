@@ -7,6 +7,6 @@ namespace DevExpress.XamarinForms.DataForm {
     public class DataFormTextEditorAttribute : DataFormTextEditorAttributeBase, IDataFormTextItemSettings {
         public DataFormTextEditorAttribute() : base(EditorType.Text) { }
         internal DataFormTextEditorAttribute(EditorType type) : base(type) { }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormTextItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

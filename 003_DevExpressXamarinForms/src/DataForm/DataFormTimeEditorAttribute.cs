@@ -7,6 +7,6 @@ namespace DevExpress.XamarinForms.DataForm
     /// </summary>
     public class DataFormTimeEditorAttribute : DataFormTextEditorAttributeBase, IDataFormTimeItemSettings {
         public DataFormTimeEditorAttribute() : base(EditorType.Time) { }
-        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit((IDataFormTimeItemSettings)this);
+        public override object Accept(IDataFormItemVisitor visitor) => visitor.Visit(this);
     }
 }

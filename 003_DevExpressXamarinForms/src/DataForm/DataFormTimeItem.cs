@@ -29,8 +29,7 @@ namespace DevExpress.XamarinForms.DataForm
         }
 
         public override object Accept(IDataFormItemVisitor visitor) {
-            // The cast selects the time-specific overload of Visit.
-            return visitor.Visit((IDataFormTimeItemSettings)this);
+            return visitor.Visit(this);
         }
         protected override string DefaultDisplayFormat => "t";
         /// <summary>
