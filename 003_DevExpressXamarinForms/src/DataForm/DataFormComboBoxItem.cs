@@ -93,8 +93,7 @@ namespace DevExpress.XamarinForms.DataForm {
         }
         internal object GetValueByIndex(int index) {
             if(index >= 0 && index < ActualItemsSource.Count) {
-                var valuePropertyAccessor = ActualItemsSource[index];
-                return GetActualSourceValue(valuePropertyAccessor);
+                return GetActualSourceValue(ActualItemsSource[index]);
             }
             return null;
         }

@@ -111,8 +111,7 @@ namespace DevExpress.XamarinForms.DataForm {
         }
 
         public IReadOnlyCollection<string> KnownFieldNames() {
-            ObservableCollection<DataFormItem> items = this.dataForm.Items;
-            return items?.Select(i => i.FieldName).ToList();
+            return this.dataForm.Items?.Select(i => i.FieldName).ToList();
         }
 
         public DataFormItem GetItem(int groupIndex, int itemIndex) {
