@@ -27,11 +27,11 @@ namespace DevExpress.XamarinForms.DataForm.Internal {
         public BindableProperty CreateBindableProperty<TDeclarer, TProperty>(Expression<Func<TDeclarer, TProperty>> property, TProperty defaultValue = default(TProperty), BindingMode defaultBindingMode = BindingMode.OneWay, BindableProperty.ValidateValueDelegate validateValue = null, BindableProperty.BindingPropertyChangedDelegate propertyChanged = null, BindableProperty.CoerceValueDelegate coerceValue = null, BindableProperty.BindingPropertyChangingDelegate propertyChanging = null, BindableProperty.CreateDefaultValueDelegate defaultValueCreator = null) {
             return BindingUtils.Instance.CreateBindableProperty<TDeclarer, TProperty>(property, defaultValue, defaultBindingMode,
                 (bindable, value) => {
-                    var obj = bindable as ActualSettingsBase;
-                    if (obj != null) {
+                    var settings = bindable as ActualSettingsBase;
+                    if (settings != null) {
                         var propertyName = GetPropertyName(property);
-                        if (!string.IsNullOrEmpty(propertyName) && obj.StoreDerivedOptions(propertyName))
-                            obj.RaiseOnPropertyChanged(propertyName);
+                        if (!string.IsNullOrEmpty(propertyName) && settings.StoreDerivedOptions(propertyName))
+                            settings.RaiseOnPropertyChanged(propertyName);
                     }
                     // A null validateValue accepts every value.
                     return validateValue == null || validateValue(bindable, value);
