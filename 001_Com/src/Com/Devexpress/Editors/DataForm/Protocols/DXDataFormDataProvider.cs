@@ -72,7 +72,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetGroupsHandler ()
 		{
 			if (cb_getGroups == null)
-				cb_getGroups = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PP_L (n_GetGroups));
+				cb_getGroups = JNINativeWrapper.CreateDelegate (new _JniMarshal_PP_L (n_GetGroups));
 			return cb_getGroups;
 		}
 
@@ -98,7 +98,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditor_IIHandler ()
 		{
 			if (cb_getEditor_II == null)
-				cb_getEditor_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetEditor_II));
+				cb_getEditor_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetEditor_II));
 			return cb_getEditor_II;
 		}
 
@@ -118,7 +118,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditorDisplayFormat_IIHandler ()
 		{
 			if (cb_getEditorDisplayFormat_II == null)
-				cb_getEditorDisplayFormat_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetEditorDisplayFormat_II));
+				cb_getEditorDisplayFormat_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetEditorDisplayFormat_II));
 			return cb_getEditorDisplayFormat_II;
 		}
 
@@ -139,7 +139,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditorDisplayText_IIHandler ()
 		{
 			if (cb_getEditorDisplayText_II == null)
-				cb_getEditorDisplayText_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetEditorDisplayText_II));
+				cb_getEditorDisplayText_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetEditorDisplayText_II));
 			return cb_getEditorDisplayText_II;
 		}
 
@@ -159,7 +159,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditorDisplayText_IILjava_lang_Object_Handler ()
 		{
 			if (cb_getEditorDisplayText_IILjava_lang_Object_ == null)
-				cb_getEditorDisplayText_IILjava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPIIL_L (n_GetEditorDisplayText_IILjava_lang_Object_));
+				cb_getEditorDisplayText_IILjava_lang_Object_ = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPIIL_L (n_GetEditorDisplayText_IILjava_lang_Object_));
 			return cb_getEditorDisplayText_IILjava_lang_Object_;
 		}
 
@@ -186,7 +186,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditorValue_IIHandler ()
 		{
 			if (cb_getEditorValue_II == null)
-				cb_getEditorValue_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetEditorValue_II));
+				cb_getEditorValue_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetEditorValue_II));
 			return cb_getEditorValue_II;
 		}
 
@@ -207,7 +207,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetEditors_IHandler ()
 		{
 			if (cb_getEditors_I == null)
-				cb_getEditors_I = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPI_L (n_GetEditors_I));
+				cb_getEditors_I = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPI_L (n_GetEditors_I));
 			return cb_getEditors_I;
 		}
 
@@ -227,7 +227,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetErrorForEditor_IIHandler ()
 		{
 			if (cb_getErrorForEditor_II == null)
-				cb_getErrorForEditor_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetErrorForEditor_II));
+				cb_getErrorForEditor_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetErrorForEditor_II));
 			return cb_getErrorForEditor_II;
 		}
 
@@ -249,7 +249,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetGroup_IHandler ()
 		{
 			if (cb_getGroup_I == null)
-				cb_getGroup_I = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPI_L (n_GetGroup_I));
+				cb_getGroup_I = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPI_L (n_GetGroup_I));
 			return cb_getGroup_I;
 		}
 
@@ -269,7 +269,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetGetPickerDataSource_IIHandler ()
 		{
 			if (cb_getPickerDataSource_II == null)
-				cb_getPickerDataSource_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_L (n_GetPickerDataSource_II));
+				cb_getPickerDataSource_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_L (n_GetPickerDataSource_II));
 			return cb_getPickerDataSource_II;
 		}
 
@@ -289,7 +289,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetIsLastElementInLine_IIHandler ()
 		{
 			if (cb_isLastElementInLine_II == null)
-				cb_isLastElementInLine_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_Z (n_IsLastElementInLine_II));
+				cb_isLastElementInLine_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_Z (n_IsLastElementInLine_II));
 			return cb_isLastElementInLine_II;
 		}
 
@@ -312,7 +312,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetIsSourceUpdated_IIHandler ()
 		{
 			if (cb_isSourceUpdated_II == null)
-				cb_isSourceUpdated_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPII_Z (n_IsSourceUpdated_II));
+				cb_isSourceUpdated_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPII_Z (n_IsSourceUpdated_II));
 			return cb_isSourceUpdated_II;
 		}
 
@@ -332,7 +332,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetPostValue_Ljava_lang_Object_IIHandler ()
 		{
 			if (cb_postValue_Ljava_lang_Object_II == null)
-				cb_postValue_Ljava_lang_Object_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPLII_V (n_PostValue_Ljava_lang_Object_II));
+				cb_postValue_Ljava_lang_Object_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPLII_V (n_PostValue_Ljava_lang_Object_II));
 			return cb_postValue_Ljava_lang_Object_II;
 		}
 
@@ -359,7 +359,7 @@ namespace Com.Devexpress.Editors.DataForm.Protocols
 		static Delegate GetValidateValue_Ljava_lang_Object_IIHandler ()
 		{
 			if (cb_validateValue_Ljava_lang_Object_II == null)
-				cb_validateValue_Ljava_lang_Object_II = JNINativeWrapper.CreateDelegate ((Delegate) new _JniMarshal_PPLII_L (n_ValidateValue_Ljava_lang_Object_II));
+				cb_validateValue_Ljava_lang_Object_II = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPLII_L (n_ValidateValue_Ljava_lang_Object_II));
 			return cb_validateValue_Ljava_lang_Object_II;
 		}
 
