@@ -272,12 +272,11 @@ namespace DevExpress.Xamarin.Android.Editors {
 			var __args = stackalloc JniArgumentValue [1];
 			// A null context is sent to Java as null.
 			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-			// __id here holds the returned object reference, not a method ID. The static call
-			// needs no instance.
-			var __id = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownDownIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
-			var __rm = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__id.Handle, JniHandleOwnership.TransferLocalRef);
+			// The static call needs no instance.
+			var __rm = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownDownIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
+			var __retval = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			global::System.GC.KeepAlive (context);
-			return __rm;
+			return __retval;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors']/class[@name='ComboBoxEdit']/method[@name='getDefaultDropDownIcon' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
@@ -286,10 +285,10 @@ namespace DevExpress.Xamarin.Android.Editors {
 		{
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-			var __id = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
-			var __rm = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__id.Handle, JniHandleOwnership.TransferLocalRef);
+			var __rm = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
+			var __retval = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			global::System.GC.KeepAlive (context);
-			return __rm;
+			return __retval;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.editors']/class[@name='ComboBoxEdit']/method[@name='getDefaultDropDownUpIcon' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
@@ -298,10 +297,10 @@ namespace DevExpress.Xamarin.Android.Editors {
 		{
 			var __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-			var __id = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownUpIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
-			var __rm = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__id.Handle, JniHandleOwnership.TransferLocalRef);
+			var __rm = _members.StaticMethods.InvokeObjectMethod ("getDefaultDropDownUpIcon.(Landroid/content/Context;)Landroid/graphics/drawable/Drawable;", __args);
+			var __retval = global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			global::System.GC.KeepAlive (context);
-			return __rm;
+			return __retval;
 		}
 
 		public unsafe global::Android.Graphics.Drawables.Drawable DropDownIcon {
