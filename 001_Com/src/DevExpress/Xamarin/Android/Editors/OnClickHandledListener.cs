@@ -143,9 +143,8 @@ internal class OnClickHandledListenerInvoker : global::DevExpress.Xamarin.Androi
 		// The abstract invoke uses virtual dispatch, so the Java implementation's own
 		// onHandledClick runs.
 		var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, __args);
-		var __r =  __rm;
 		// This keeps the wrapper, and so its handle, alive until the Java call has returned.
 		global::System.GC.KeepAlive (v);
-		return __r;
+		return __rm;
 	}
 }
