@@ -49,10 +49,9 @@ public abstract class OnClickHandledListener : global::Java.Lang.Object, global:
 		if (Handle != IntPtr.Zero)
 			return;
 
-		global::Java.Interop.JniObjectReference reference;
 		// GetType() rather than the base type makes a managed subclass get a Java instance of its
 		// own Java type, so Java calls to onHandledClick reach the subclass override.
-		reference = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
+		global::Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
 		// The handle is stored before the Java constructor runs, so callbacks made during
 		// construction can find this peer. TransferLocalRef gives ownership of the local reference
 		// to this object.

@@ -31,8 +31,7 @@ public sealed class PasswordEdit : global::DevExpress.Xamarin.Android.Editors.Te
 
 		var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 		__args [0] = new global::Java.Interop.JniArgumentValue ((context == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
-		global::Java.Interop.JniObjectReference reference;
-		reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", this.GetType (), __args);
+		global::Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", this.GetType (), __args);
 		SetHandle (reference.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
 		// This keeps the context wrapper alive until the Java constructor has returned, so the
@@ -49,8 +48,7 @@ public sealed class PasswordEdit : global::DevExpress.Xamarin.Android.Editors.Te
 		var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 		__args [0] = new global::Java.Interop.JniArgumentValue ((context == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object)context).Handle);
 		__args [1] = new global::Java.Interop.JniArgumentValue ((attrs == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object)attrs).Handle);
-		global::Java.Interop.JniObjectReference reference;
-		reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", this.GetType (), __args);
+		global::Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", this.GetType (), __args);
 		SetHandle (reference.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", this, __args);
 		global::System.GC.KeepAlive (context);
@@ -68,8 +66,7 @@ public sealed class PasswordEdit : global::DevExpress.Xamarin.Android.Editors.Te
 		__args [1] = new global::Java.Interop.JniArgumentValue ((attrs == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object)attrs).Handle);
 		// defStyleAttr is passed by value and needs no KeepAlive.
 		__args [2] = new global::Java.Interop.JniArgumentValue (defStyleAttr);
-		global::Java.Interop.JniObjectReference reference;
-		reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", this.GetType (), __args);
+		global::Java.Interop.JniObjectReference reference = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", this.GetType (), __args);
 		SetHandle (reference.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", this, __args);
 		global::System.GC.KeepAlive (context);
