@@ -79,8 +79,8 @@ namespace Com.Devexpress.Editors.Layout
 			try {
 				// Creates the Java object for GetType(), so a managed subclass receives its own
 				// generated Java class and its OnChange override is called.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
