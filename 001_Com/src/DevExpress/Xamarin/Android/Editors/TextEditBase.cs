@@ -682,8 +682,8 @@ namespace DevExpress.Xamarin.Android.Editors {
 				global::Java.Interop.EventHelper.AddEventHandler<global::DevExpress.Xamarin.Android.Editors.IOnEditActionListener, global::DevExpress.Xamarin.Android.Editors.IOnEditActionListenerImplementor>(
 						ref weak_implementor___SetOnEditActionListener,
 						__CreateIOnEditActionListenerImplementor,
-						(instance) => OnEditActionListener = instance,
-						(obj) => { obj.Handler += value; }
+						(__v) => OnEditActionListener = __v,
+						(__h) => { __h.Handler += value; }
 				);
 			}
 			remove {
@@ -693,8 +693,8 @@ namespace DevExpress.Xamarin.Android.Editors {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::DevExpress.Xamarin.Android.Editors.IOnEditActionListener, global::DevExpress.Xamarin.Android.Editors.IOnEditActionListenerImplementor>(
 						ref weak_implementor___SetOnEditActionListener,
 						global::DevExpress.Xamarin.Android.Editors.IOnEditActionListenerImplementor.__IsEmpty,
-						(instance) => OnEditActionListener = null,
-						(obj) => { obj.Handler -= value; }
+						(__v) => OnEditActionListener = null,
+						(__h) => { __h.Handler -= value; }
 				);
 			}
 		}
@@ -707,16 +707,16 @@ namespace DevExpress.Xamarin.Android.Editors {
 				global::Java.Interop.EventHelper.AddEventHandler<global::DevExpress.Xamarin.Android.Editors.IOnTextChangedListener, global::DevExpress.Xamarin.Android.Editors.IOnTextChangedListenerImplementor>(
 						ref weak_implementor___SetOnTextChangedListener,
 						__CreateIOnTextChangedListenerImplementor,
-						(instance) => OnTextChangedListener = instance,
-						(obj) => { obj.Handler += value; }
+						(__v) => OnTextChangedListener = __v,
+						(__h) => { __h.Handler += value; }
 				);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::DevExpress.Xamarin.Android.Editors.IOnTextChangedListener, global::DevExpress.Xamarin.Android.Editors.IOnTextChangedListenerImplementor>(
 						ref weak_implementor___SetOnTextChangedListener,
 						global::DevExpress.Xamarin.Android.Editors.IOnTextChangedListenerImplementor.__IsEmpty,
-						(instance) => OnTextChangedListener = null,
-						(obj) => { obj.Handler -= value; }
+						(__v) => OnTextChangedListener = null,
+						(__h) => { __h.Handler -= value; }
 				);
 			}
 		}
@@ -729,16 +729,16 @@ namespace DevExpress.Xamarin.Android.Editors {
 				global::Java.Interop.EventHelper.AddEventHandler<global::DevExpress.Xamarin.Android.Editors.ISelectionChangedListener, global::DevExpress.Xamarin.Android.Editors.ISelectionChangedListenerImplementor>(
 						ref weak_implementor___SetSelectionChangedListener,
 						__CreateISelectionChangedListenerImplementor,
-						(instance) => SelectionChangedListener = instance,
-						(obj) => { obj.Handler += value; }
+						(__v) => SelectionChangedListener = __v,
+						(__h) => { __h.Handler += value; }
 				);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::DevExpress.Xamarin.Android.Editors.ISelectionChangedListener, global::DevExpress.Xamarin.Android.Editors.ISelectionChangedListenerImplementor>(
 						ref weak_implementor___SetSelectionChangedListener,
 						global::DevExpress.Xamarin.Android.Editors.ISelectionChangedListenerImplementor.__IsEmpty,
-						(instance) => SelectionChangedListener = null,
-						(obj) => { obj.Handler -= value; }
+						(__v) => SelectionChangedListener = null,
+						(__h) => { __h.Handler -= value; }
 				);
 			}
 		}
