@@ -94,7 +94,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
             /// <summary>
             /// Default expression accepts every item until the renderer assigns one.
             /// </summary>
-            public Func<object, string, bool> FilterExpression { get; set; } = (filterable, filter) => true;
+            public Func<object, string, bool> FilterExpression { get; set; } = (item, constraint) => true;
 
             public ItemsSourceFilter(ItemSourceAdapter adapter) {
                 this.adapter = new WeakReference<ItemSourceAdapter>(adapter);
@@ -123,12 +123,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
                     catch { }
                 }
 
-                var reactResults = new FilterResults();
+                var filterResults = new FilterResults();
                 // The managed list travels through Java as a CSObjectWrapper and is unwrapped in
                 // PublishResults.
-                reactResults.Values = new CSObjectWrapper(results);
-                reactResults.Count = results.Count;
-                return reactResults;
+                filterResults.Values = new CSObjectWrapper(results);
+                filterResults.Count = results.Count;
+                return filterResults;
             }
 
             protected override void PublishResults(ICharSequence constraint, FilterResults results) {
@@ -236,19 +236,17 @@ namespace DevExpress.XamarinForms.Editors.Android {
             var heightMode = MeasureSpec.GetMode(heightMeasureSpec);
             // Unspecified becomes infinity so Forms reports its natural size; sizes convert from
             // pixels to Forms units.
-            double num1 = widthMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(widthMeasureSpec));
-            double num2 = heightMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(heightMeasureSpec));
-            global::Xamarin.Forms.Size request = renderer.Element.Measure(num1, num2, global::Xamarin.Forms.MeasureFlags.IncludeMargins).Request;
+            double width = widthMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(widthMeasureSpec));
+            double height = heightMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(heightMeasureSpec));
+            global::Xamarin.Forms.Size request = renderer.Element.Measure(width, height, global::Xamarin.Forms.MeasureFlags.IncludeMargins).Request;
             if (widthMode == MeasureSpecMode.Unspecified)
-                num1 = request.Width;
+                width = request.Width;
             if (heightMode == MeasureSpecMode.Unspecified)
-                num2 = request.Height;
+                height = request.Height;
             else if (heightMode == MeasureSpecMode.AtMost)
-                num2 = System.Math.Min(request.Height, num2);
+                height = System.Math.Min(request.Height, height);
             // Always reports exact sizes, converted back to pixels.
-            int widthMeasureSpec1 = MeasureSpec.MakeMeasureSpec((int)Context.ToPixels(num1), MeasureSpecMode.Exactly);
-            int heightMeasureSpec1 = MeasureSpec.MakeMeasureSpec((int)Context.ToPixels(num2), MeasureSpecMode.Exactly);
-            SetMeasuredDimension(widthMeasureSpec1, heightMeasureSpec1);
+            SetMeasuredDimension(MeasureSpec.MakeMeasureSpec((int)Context.ToPixels(width), MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec((int)Context.ToPixels(height), MeasureSpecMode.Exactly));
         }
         protected override void OnLayout(bool changed, int left, int top, int right, int bottom) {
             double width = Context.FromPixels(right - left);
