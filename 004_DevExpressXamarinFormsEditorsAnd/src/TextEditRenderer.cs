@@ -14,9 +14,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		public TextEditRenderer(Context context) : base(context) {
 		}
 		protected override global::DevExpress.Xamarin.Android.Editors.TextEdit CreateNativeControl() {
-			var controll = new global::DevExpress.Xamarin.Android.Editors.TextEdit(Context);
-			controll.DisplayTextProvider = new Android.DisplayTextProvider();
-			return controll;
+			var control = new global::DevExpress.Xamarin.Android.Editors.TextEdit(Context);
+			control.DisplayTextProvider = new Android.DisplayTextProvider();
+			return control;
 		}
 		protected override void OnElementChanged(global::Xamarin.Forms.Platform.Android.ElementChangedEventArgs<TextEdit> e) {
 			// A zero size means the native default affix font has not yet been captured for this
