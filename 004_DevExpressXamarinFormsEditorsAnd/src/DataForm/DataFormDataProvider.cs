@@ -95,11 +95,11 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
 
             // This must run after the group's own values are applied, because it overwrites only
             // the properties the group left unset.
-            MegreGroupInfoWithDataFormInfo(info, group);
+            MergeGroupInfoWithDataFormInfo(info, group);
             return info;
         }
 
-        void MegreGroupInfoWithDataFormInfo(Com.Devexpress.Editors.DataForm.Protocols.ExpanderInfo info, DataFormGroup group) {
+        void MergeGroupInfoWithDataFormInfo(Com.Devexpress.Editors.DataForm.Protocols.ExpanderInfo info, DataFormGroup group) {
             global::Android.Util.DisplayMetrics displayMetrics = context.Resources.DisplayMetrics;
             // GetActualValue returning null means the group never set this property itself. Only
             // then does the form-wide value replace what GetGroupInfo copied from the group, so a

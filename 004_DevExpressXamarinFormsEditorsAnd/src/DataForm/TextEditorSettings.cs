@@ -20,8 +20,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
             return WrapResult(new TextSettings(item));
         }
 
-        public IDataFormItemSettings Visit(IDataFormMultilineTextItemSettings itemSettigns) {
-            return WrapResult(new MultilineSettings(itemSettigns));
+        public IDataFormItemSettings Visit(IDataFormMultilineTextItemSettings itemSettings) {
+            return WrapResult(new MultilineSettings(itemSettings));
         }
 
         public IDataFormItemSettings Visit(IDataFormDateItemSettings item) {

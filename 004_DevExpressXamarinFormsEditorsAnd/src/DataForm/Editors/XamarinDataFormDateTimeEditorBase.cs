@@ -11,14 +11,14 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     /// Shared base for the date and time editors. It reports value changes to the native listener
     /// and reapplies the display format when a provider arrives.
     /// </summary>
-    abstract class XamarinDataFormDateTimeEditorBase<TXFEditor, TEdtiorType> : XamarinDataFormEditorBase<TXFEditor, TEdtiorType>
+    abstract class XamarinDataFormDateTimeEditorBase<TXFEditor, TNativeView> : XamarinDataFormEditorBase<TXFEditor, TNativeView>
         where TXFEditor:EditBase
-        where TEdtiorType: global::Android.Views.View {
+        where TNativeView: global::Android.Views.View {
         DXDataFormDisplayTextProvider displayTextProvider;
 
         protected abstract void ApplyFormatToEditor();
 
-        protected abstract string GetPropetyName();
+        protected abstract string GetPropertyName();
 
         protected abstract Java.Lang.Object GetCurrentValue();
 
@@ -85,7 +85,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         void DateEditorOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             // Only changes to the subclass's value property are forwarded, together with the
             // current native-form value.
-            if (e.PropertyName == this.GetPropetyName()) {
+            if (e.PropertyName == this.GetPropertyName()) {
                 if (this.EditorListener != null) {
                     this.EditorListener.OnValueChanged(this.NativeView, GetCurrentValue());
                 }

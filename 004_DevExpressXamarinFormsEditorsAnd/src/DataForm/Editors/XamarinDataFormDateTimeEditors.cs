@@ -14,7 +14,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
             set { XFEditor.Date = ValueConverter.DateTimeFromLong(ParseValue(value)); }
         }
 
-        protected override string GetPropetyName() {
+        protected override string GetPropertyName() {
             return nameof(DateEdit.Date);
         }
 
@@ -47,7 +47,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
             set { XFEditor.TimeSpan = value == null ? null : (System.TimeSpan?)ValueConverter.ConvertFromNative(typeof(System.TimeSpan), value); }
         }
 
-        protected override string GetPropetyName() {
+        protected override string GetPropertyName() {
             return nameof(TimeEdit.TimeSpan);
         }
 

@@ -11,16 +11,16 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     /// RendererContainer, is the item's view. The settings the form gives reach the Forms editor
     /// through ConfigureEditor.
     /// </summary>
-    abstract class XamarinDataFormEditorBase<TXFEditor, TEdtiorType> : DXDataFormEditorItem
+    abstract class XamarinDataFormEditorBase<TXFEditor, TNativeView> : DXDataFormEditorItem
         where TXFEditor : global::Xamarin.Forms.View
-        where TEdtiorType : global::Android.Views.View {
+        where TNativeView : global::Android.Views.View {
         protected TXFEditor XFEditor { get; }
-        protected TEdtiorType NativeView { get; }
+        protected TNativeView NativeView { get; }
 
         protected XamarinDataFormEditorBase(Context context, DataFormView dataForm) : base((global::Android.Views.View)null) {
             XFEditor = Activator.CreateInstance<TXFEditor>();
             XFEditor.Parent = dataForm;
-            NativeView = (TEdtiorType)(global::Android.Views.View)new RendererContainer(context, Platform.CreateRendererWithContext(XFEditor, context));
+            NativeView = (TNativeView)(global::Android.Views.View)new RendererContainer(context, Platform.CreateRendererWithContext(XFEditor, context));
             View = NativeView;
             XFEditor.Focused += OnFocusChanged;
             XFEditor.Unfocused += OnFocusChanged;
