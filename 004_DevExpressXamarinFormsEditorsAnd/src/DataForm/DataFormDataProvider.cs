@@ -56,8 +56,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         /// current screen density. Callers truncate the result to int, so a value of 0.5 at density
         /// 1.0 becomes 0 pixels.
         /// </summary>
-        float GetNativeDimensionValue(double xfPadding, global::Android.Util.DisplayMetrics displayMetrics) {
-            return global::Android.Util.TypedValue.ApplyDimension(global::Android.Util.ComplexUnitType.Dip, (float)xfPadding, displayMetrics);
+        float GetNativeDimensionValue(double xfValue, global::Android.Util.DisplayMetrics displayMetrics) {
+            return global::Android.Util.TypedValue.ApplyDimension(global::Android.Util.ComplexUnitType.Dip, (float)xfValue, displayMetrics);
         }
         Com.Devexpress.Editors.DataForm.Protocols.ExpanderInfo GetGroupInfo(DataFormGroup group) {
             global::Android.Util.DisplayMetrics displayMetrics = context.Resources.DisplayMetrics;
