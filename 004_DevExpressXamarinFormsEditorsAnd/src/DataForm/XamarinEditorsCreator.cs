@@ -18,10 +18,10 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         }
 
         public override DXDataFormEditorItem Create(global::Android.Content.Context context, EditorType kind) {
-            return create(context, kind);
+            return CreateEditor(context, kind);
         }
 
-        DXDataFormEditorItem create(global::Android.Content.Context context, EditorType kind) {
+        DXDataFormEditorItem CreateEditor(global::Android.Content.Context context, EditorType kind) {
             if (kind == EditorType.Text) {
                 return new XamarinDataFormTextEdit(context, xfDataForm);
             }
