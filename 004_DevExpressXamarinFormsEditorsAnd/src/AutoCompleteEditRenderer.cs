@@ -219,8 +219,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		void OnControlQuerySubmitted(object sender, Xamarin.Android.Editors.AutoCompleteEdit.QuerySubmittedEventArgs e) {
 			// Plain typed text is submitted too; the chosen suggestion is then null.
-			var select = e.ChosenSuggestion as CSObjectWrapper;
-			Element.ChosenSuggestion = select?.item;
+			var itemWrapper = e.ChosenSuggestion as CSObjectWrapper;
+			Element.ChosenSuggestion = itemWrapper?.item;
 			Controller.SendQuerySubmited();
 		}
 		void UpdateText() {
@@ -265,8 +265,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 					// The selection is applied only if the control gains focus. The pending flag
 					// is cleared in every case, even when an exception is thrown.
 					if(Element != null && Control.RequestFocus()) {
-						int cursorPos = Element.CursorPosition;
-						Control.SetSelection(cursorPos);
+						Control.SetSelection(Element.CursorPosition);
 					}
 				}
 				finally {
@@ -314,9 +313,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				Control.NoSuggestionsTypeface = null;
 			}
 			else {
-				Typeface t = font.ToTypeface();
-				adapter.ItemTypeface = t;
-				Control.NoSuggestionsTypeface = t;
+				Typeface typeface = font.ToTypeface();
+				adapter.ItemTypeface = typeface;
+				Control.NoSuggestionsTypeface = typeface;
 				float fontSize = (float)font.ToScaledPixel();
 				adapter.SetItemTextSize(AndroidComplexUnitType.Sp, fontSize);
 				Control.SetNoSuggestionTextSize(AndroidComplexUnitType.Sp, fontSize);
