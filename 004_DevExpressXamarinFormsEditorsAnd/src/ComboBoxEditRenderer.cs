@@ -242,23 +242,23 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// otherwise; with one, that single icon serves both states.
         /// </summary>
         void UpdateDropDownIcon() {
-            UpdateIconCore(Element.DropDownIcon, Element.DropUpIcon, (d1, d2) => {
-                if (d1 == null && d2 == null) {
+            UpdateIconCore(Element.DropDownIcon, Element.DropUpIcon, (dropDownDrawable, dropUpDrawable) => {
+                if (dropDownDrawable == null && dropUpDrawable == null) {
                     Control.DropDownIcon = null;
                     UpdateIsDropDownIconVisible();
                 }
-                else if (d2 == null) {
-                    Control.DropDownIcon = d1;
+                else if (dropUpDrawable == null) {
+                    Control.DropDownIcon = dropDownDrawable;
                     UpdateIsDropDownIconVisible();
                 }
-                else if (d1 == null) {
-                    Control.DropDownIcon = d2;
+                else if (dropDownDrawable == null) {
+                    Control.DropDownIcon = dropUpDrawable;
                     UpdateIsDropDownIconVisible();
                 }
                 else {
                     var result = new global::Android.Graphics.Drawables.StateListDrawable();
-                    result.AddState(Constants.CheckedState, d2);
-                    result.AddState(Constants.DefaultState, d1);
+                    result.AddState(Constants.CheckedState, dropUpDrawable);
+                    result.AddState(Constants.DefaultState, dropDownDrawable);
                     Control.DropDownIcon = result;
                     UpdateIsDropDownIconVisible();
                 }

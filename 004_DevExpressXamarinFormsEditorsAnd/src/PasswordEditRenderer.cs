@@ -39,22 +39,22 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			// With both icons a state list is built: the hide icon in the checked state, the show
 			// icon otherwise. With one icon that icon serves both states; with none the icon is
 			// cleared.
-			UpdateIconCore(Element.ShowPasswordIcon, Element.HidePasswordIcon, (d1, d2) => {
-				if(d1 == null && d2 == null) {
+			UpdateIconCore(Element.ShowPasswordIcon, Element.HidePasswordIcon, (showDrawable, hideDrawable) => {
+				if(showDrawable == null && hideDrawable == null) {
 					Control.PasswordVisibilityIcon = null;
 					// Every branch reapplies visibility because swapping the drawable can change
 					// the measured size.
 					UpdatePasswordIconVisibility();
-				} else if(d1 == null) {
-					Control.PasswordVisibilityIcon = d2;
+				} else if(showDrawable == null) {
+					Control.PasswordVisibilityIcon = hideDrawable;
 					UpdatePasswordIconVisibility();
-				} else if(d2 == null) {
-					Control.PasswordVisibilityIcon = d1;
+				} else if(hideDrawable == null) {
+					Control.PasswordVisibilityIcon = showDrawable;
 					UpdatePasswordIconVisibility();
 				} else {
 					var drawable = new StateListDrawable();
-					drawable.AddState(Constants.CheckedState, d2);
-					drawable.AddState(Constants.DefaultState, d1);
+					drawable.AddState(Constants.CheckedState, hideDrawable);
+					drawable.AddState(Constants.DefaultState, showDrawable);
 					Control.PasswordVisibilityIcon = drawable;
 					UpdatePasswordIconVisibility();
 				}
