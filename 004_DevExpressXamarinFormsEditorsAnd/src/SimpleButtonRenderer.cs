@@ -158,12 +158,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		void UpdateText() {
 			Control.Text = Element.Text;
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIcon() {
 			if(Element.Icon == null) {
 				Control.Icon = null;
-				((VisualElement)Element).NativeSizeChanged();
+				Element.NativeSizeChanged();
 			}
 			if(Element.IconVisible && Element.Icon != null) {
 				// The icon drawable is loaded off the UI thread; only the assignment and the size
@@ -176,7 +176,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 						if(Element == null || !Element.IconVisible || Element.Icon != icon)
 							return;
 						Control.Icon = drawable;
-						((VisualElement)Element).NativeSizeChanged();
+						Element.NativeSizeChanged();
 					});
 				})
 				.ConfigureAwait(false);
@@ -185,7 +185,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				// A hidden or missing icon is cleared at once, and a load that is still running
 				// leaves it so.
 				Control.Icon = null;
-				((VisualElement)Element).NativeSizeChanged();
+				Element.NativeSizeChanged();
 			}
 		}
 		void UpdateContent() {
@@ -201,7 +201,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			else {
 				Control.ContentView = null;
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateCornerMode() {
 			Control.CornerMode = Element.CornerMode.ToAndroid();
@@ -209,7 +209,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		protected override void UpdateBackgroundColor() {
 			if(Control == null || Element == null)
 				return;
-			Control.SetBackgroundColor(((VisualElement)Element).BackgroundColor.ToAndroid());
+			Control.SetBackgroundColor(Element.BackgroundColor.ToAndroid());
 		}
 		void UpdatePressedBackgroundColor() {
 			if(Control == null || Element == null)
@@ -263,11 +263,11 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void UpdatePadding() {
 			Thickness padding = Element.Padding;
 			Control.SetPadding(AndroidComplexUnitType.Dip, (float)padding.Left, (float)padding.Top, (float)padding.Right, (float)padding.Bottom);
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIconIndent() {
 			Control.SetIconIndent(AndroidComplexUnitType.Dip, (float)Element.IconIndent);
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIconHorizontalPosition() {
 			switch(Element.IconHorizontalPosition) {
@@ -278,7 +278,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 					Control.IconPosition = Xamarin.Android.Editors.SimpleButtonIconPosition.Right;
 					break;
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateFont() {
 			global::Xamarin.Forms.Font font = FontBuilder.CreateFont(Element.FontAttributes, Element.FontFamily, Element.FontSize);
@@ -300,9 +300,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 			else {
 				Control.Typeface = font.ToTypeface();
-				Control.SetTextSize(AndroidComplexUnitType.Sp, (float)font.ToScaledPixel());
+				Control.SetTextSize(AndroidComplexUnitType.Sp, font.ToScaledPixel());
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateShowShadow() {
 			Control.ShowShadow = Element.ShowShadow;
