@@ -128,8 +128,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 		}
 		protected override AndroidButton CreateNativeControl() {
-			var result = new AndroidButton(Context);
-			return result;
+			return new AndroidButton(Context);
 		}
 		void UpdateAll() {
 			UpdateText();
@@ -189,12 +188,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 		}
 		void UpdateContent() {
-			var element = Element.Content;
+			var content = Element.Content;
 			var context = Context;
-			if(element != null) {
+			if(content != null) {
 				// A new native renderer is created on every Content change and wrapped in a
 				// container so it can sit inside the button.
-				var renderer = Platform.CreateRendererWithContext(element, context);
+				var renderer = Platform.CreateRendererWithContext(content, context);
 				RendererContainer container = new RendererContainer(context, renderer);
 				Control.ContentView = container;
 			}
