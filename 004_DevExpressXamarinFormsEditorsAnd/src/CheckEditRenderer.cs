@@ -187,22 +187,22 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Task.Factory.StartNew(async () => await UpdateCheckboxDrawable(token)).ConfigureAwait(false);
 		}
 		void AssignCheckBoxColor() {
-			Control.CheckBoxColor = (int)Element.CheckBoxColor.ToAndroid();
+			Control.CheckBoxColor = Element.CheckBoxColor.ToAndroid();
 		}
 		void AssignCheckedCheckBoxColor() {
-			Control.CheckedCheckBoxColor = (int)Element.CheckedCheckBoxColor.ToAndroid();
+			Control.CheckedCheckBoxColor = Element.CheckedCheckBoxColor.ToAndroid();
 		}
 		void AssignDisabledCheckBoxColor() {
-			Control.DisabledCheckBoxColor = (int)Element.DisabledCheckBoxColor.ToAndroid();
+			Control.DisabledCheckBoxColor = Element.DisabledCheckBoxColor.ToAndroid();
 		}
 		void AssignDisabledCheckedCheckBoxColor() {
-			Control.DisabledCheckedCheckBoxColor = (int)Element.DisabledCheckedCheckBoxColor.ToAndroid();
+			Control.DisabledCheckedCheckBoxColor = Element.DisabledCheckedCheckBoxColor.ToAndroid();
 		}
 		void AssignLabelColor() {
-			Control.LabelTextColor = (int)Element.LabelColor.ToAndroid();
+			Control.LabelTextColor = Element.LabelColor.ToAndroid();
 		}
 		void AssignDisabledLabelColor() {
-			Control.DisabledLabelTextColor = (int)Element.DisabledLabelColor.ToAndroid();
+			Control.DisabledLabelTextColor = Element.DisabledLabelColor.ToAndroid();
 		}
 		void AssignLabelFontSettings() {
 			var elem = Element;

@@ -223,8 +223,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
         }
 
         void UpdateDateIconColor() {
-            Control.DateIconColor = (int)GetNativeColor(Element.IconColor, Element.DateIconColor);
-            Control.DisabledDateIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+            Control.DateIconColor = GetNativeColor(Element.IconColor, Element.DateIconColor);
+            Control.DisabledDateIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
         }
     }
 }

@@ -354,20 +354,20 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void UpdateErrorIconColor() {
 			// Error icon colour falls back to ErrorColor first and only then to IconColor, unless
 			// ErrorIconColor itself is set.
-			Control.ErrorIconColor = (int)GetNativeColor(!Element.ErrorColor.IsDefault ? Element.ErrorColor : Element.IconColor, Element.ErrorIconColor);
-			Control.DisabledErrorIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+			Control.ErrorIconColor = GetNativeColor(!Element.ErrorColor.IsDefault ? Element.ErrorColor : Element.IconColor, Element.ErrorIconColor);
+			Control.DisabledErrorIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
 		}
 		void UpdateClearIconColor() {
-			Control.ClearIconColor = (int)GetNativeColor(Element.IconColor, Element.ClearIconColor);
-			Control.DisabledClearIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+			Control.ClearIconColor = GetNativeColor(Element.IconColor, Element.ClearIconColor);
+			Control.DisabledClearIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
 		}
 		void UpdateStartIconColor() {
-			Control.StartIconColor = (int)GetNativeColor(Element.IconColor, Element.StartIconColor);
-			Control.DisabledStartIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+			Control.StartIconColor = GetNativeColor(Element.IconColor, Element.StartIconColor);
+			Control.DisabledStartIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
 		}
 		void UpdateEndIconColor() {
-			Control.EndIconColor = (int)GetNativeColor(Element.IconColor, Element.EndIconColor);
-			Control.DisabledEndIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+			Control.EndIconColor = GetNativeColor(Element.IconColor, Element.EndIconColor);
+			Control.DisabledEndIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
 		}
 		void UpdateBoxHeight() {
 			Control.SetBoxHeight((float)Element.BoxHeight, global::Android.Util.ComplexUnitType.Dip);
@@ -526,46 +526,46 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Control.SetBottomRightCornerRadius((float)Element.CornerRadius.BottomRight, global::Android.Util.ComplexUnitType.Dip);
 		}
 		void UpdateBoxBackgroundColor() {
-			Control.BoxBackgroundColor = (int)Element.BackgroundColor.ToAndroid();
+			Control.BoxBackgroundColor = Element.BackgroundColor.ToAndroid();
 		}
 		void UpdateTextColor() {
-			Control.TextColor = (int)Element.TextColor.ToAndroid();
+			Control.TextColor = Element.TextColor.ToAndroid();
 		}
 		void UpdateLabelColor() {
-			Control.LabelColor = (int)Element.LabelColor.ToAndroid();
+			Control.LabelColor = Element.LabelColor.ToAndroid();
 		}
 		void UpdatePlaceholderColor() {
-			Control.PlaceholderColor = (int)Element.PlaceholderColor.ToAndroid();
+			Control.PlaceholderColor = Element.PlaceholderColor.ToAndroid();
 		}
 		void UpdateHelpTextColor() {
-			Control.HelpTextColor = (int)Element.HelpTextColor.ToAndroid();
+			Control.HelpTextColor = Element.HelpTextColor.ToAndroid();
 		}
 		void UpdateErrorColor() {
-			Control.ErrorColor = (int)Element.ErrorColor.ToAndroid();
+			Control.ErrorColor = Element.ErrorColor.ToAndroid();
 		}
 		void UpdateBorderColor() {
-			Control.BorderColor = (int)Element.BorderColor.ToAndroid();
+			Control.BorderColor = Element.BorderColor.ToAndroid();
 		}
 		void UpdateFocusedLabelColor() {
-			Control.FocusedLabelColor = (int)Element.FocusedLabelColor.ToAndroid();
+			Control.FocusedLabelColor = Element.FocusedLabelColor.ToAndroid();
 		}
 		void UpdateFocusedBorderColor() {
-			Control.FocusedBorderColor = (int)Element.FocusedBorderColor.ToAndroid();
+			Control.FocusedBorderColor = Element.FocusedBorderColor.ToAndroid();
 		}
 		void UpdateDisabledBoxBackgroundColor() {
-			Control.DisabledBoxBackgroundColor = (int)Element.DisabledBackgroundColor.ToAndroid();
+			Control.DisabledBoxBackgroundColor = Element.DisabledBackgroundColor.ToAndroid();
 		}
 		void UpdateDisabledTextColor() {
-			Control.DisabledTextColor = (int)Element.DisabledTextColor.ToAndroid();
+			Control.DisabledTextColor = Element.DisabledTextColor.ToAndroid();
 		}
 		void UpdateDisabledLabelColor() {
-			Control.DisabledLabelColor = (int)Element.DisabledLabelColor.ToAndroid();
+			Control.DisabledLabelColor = Element.DisabledLabelColor.ToAndroid();
 		}
 		void UpdateDisabledHelpTextColor() {
-			Control.DisabledHelpTextColor = (int)Element.DisabledHelpTextColor.ToAndroid();
+			Control.DisabledHelpTextColor = Element.DisabledHelpTextColor.ToAndroid();
 		}
 		void UpdateDisabledBorderColor() {
-			Control.DisabledBorderColor = (int)Element.DisabledBorderColor.ToAndroid();
+			Control.DisabledBorderColor = Element.DisabledBorderColor.ToAndroid();
 		}
 		void UpdateBorderThickness() {
 			Control.SetBorderThickness((float)Element.BorderThickness, global::Android.Util.ComplexUnitType.Dip);

@@ -389,13 +389,13 @@ namespace DevExpress.XamarinForms.Editors.Android {
         void UpdateDownIconColor() {
             // The per-icon color is tried against the shared IconColor; disabled states use only
             // DisabledIconColor.
-            Control.DownIconColor = (int)GetNativeColor(Element.IconColor, Element.DownIconColor);
-            Control.DisabledDownIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+            Control.DownIconColor = GetNativeColor(Element.IconColor, Element.DownIconColor);
+            Control.DisabledDownIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
         }
 
         void UpdateUpIconColor() {
-            Control.UpIconColor = (int)GetNativeColor(Element.IconColor, Element.UpIconColor);
-            Control.DisabledUpIconColor = (int)GetNativeColor(Element.DisabledIconColor, Color.Default);
+            Control.UpIconColor = GetNativeColor(Element.IconColor, Element.UpIconColor);
+            Control.DisabledUpIconColor = GetNativeColor(Element.DisabledIconColor, Color.Default);
         }
     }
 

@@ -66,10 +66,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Element.NativeSizeChanged();
 		}
 		void UpdatePasswordIconColor() {
-			Control.PasswordIconColor = (int)GetNativeColor(Element.IconColor, Element.PasswordIconColor);
+			Control.PasswordIconColor = GetNativeColor(Element.IconColor, Element.PasswordIconColor);
 			// The disabled color has no password-specific override and falls back to the general
 			// disabled icon color.
-			Control.DisabledPasswordIconColor = (int)GetNativeColor(Element.DisabledIconColor, global::Xamarin.Forms.Color.Default);
+			Control.DisabledPasswordIconColor = GetNativeColor(Element.DisabledIconColor, global::Xamarin.Forms.Color.Default);
 		}
 	}
 }

@@ -104,10 +104,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			Element.NativeSizeChanged();
 		}
 		void UpdateAffixColor() {
-			Control.AffixColor = (int)Element.AffixColor.ToAndroid();
+			Control.AffixColor = Element.AffixColor.ToAndroid();
 		}
 		void UpdateDisabledAffixColor() {
-			Control.DisabledAffixColor = (int)Element.DisabledAffixColor.ToAndroid();
+			Control.DisabledAffixColor = Element.DisabledAffixColor.ToAndroid();
 		}
 	}
 }

@@ -192,8 +192,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void UpdateTimeIconColor() {
 			// A TimeIconColor that is not set falls back to the shared IconColor; the disabled
 			// color has no own override.
-			Control.TimeIconColor = (int)GetNativeColor(((EditBase)Element).IconColor, Element.TimeIconColor);
-			Control.DisabledTimeIconColor = (int)GetNativeColor(((EditBase)Element).DisabledIconColor, global::Xamarin.Forms.Color.Default);
+			Control.TimeIconColor = GetNativeColor(((EditBase)Element).IconColor, Element.TimeIconColor);
+			Control.DisabledTimeIconColor = GetNativeColor(((EditBase)Element).DisabledIconColor, global::Xamarin.Forms.Color.Default);
 		}
 	}
 }
