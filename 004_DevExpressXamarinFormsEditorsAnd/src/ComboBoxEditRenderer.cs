@@ -169,12 +169,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// </summary>
         void OnFilterTextChanged(object sender, NativeComboBoxEdit.FilterTextChangedEventArgs e) {
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, e.FilterText);
+                Controller.SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, e.FilterText);
             });
         }
         void OnDropDownStateChange(object sender, DropDownStateChangedEventArgs e) {
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ItemsEditBase.IsDropDownOpenProperty, e.IsDropDownOpened);
+                Controller.SetValueFromRenderer(ItemsEditBase.IsDropDownOpenProperty, e.IsDropDownOpened);
             });
         }
         /// <summary>
@@ -184,7 +184,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
         void OnSelectedItemChanged(object sender, NativeComboBoxEdit.SelectedItemChangedEventArgs e) {
             SetDisplayTextFromNative();
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ComboBoxEdit.SelectedIndexProperty, e.SelectedIndex);
+                Controller.SetValueFromRenderer(ComboBoxEdit.SelectedIndexProperty, e.SelectedIndex);
             });
         }
         void UpdateSelectedIndex() {

@@ -25,7 +25,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			var result = new DevExpress.Xamarin.Android.Editors.TimeEdit(Context);
 			// FragmentManager is null when the context does not resolve to a FragmentActivity; the
 			// picker dialog needs it to be shown.
-			result.FragmentManager = ((AndroidX.Fragment.App.FragmentActivity)ContextUtils.GetActivity(Context))?.SupportFragmentManager;
+			result.FragmentManager = ContextUtils.GetActivity(Context)?.SupportFragmentManager;
 			result.TimeChanged += OnNativeTimeChanged;
 			result.DialogStateChange += OnDialogStateChanged;
 			return result;
@@ -40,7 +40,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void OnDialogStateChanged(object sender, DialogStateChangedEventArgs e) {
 			// Skipped while the renderer itself is opening or closing the dialog, so IsPickerShown
 			// is not written back during its own update.
-			Locker.DoLockedActionIfNotLocked(() => ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(TimeEdit.IsPickerShownProperty, e.IsDialogShown));
+			Locker.DoLockedActionIfNotLocked(() => Controller.SetValueFromRenderer(TimeEdit.IsPickerShownProperty, e.IsDialogShown));
 		}
 		void OnNativeTimeChanged(object sender, DevExpress.Xamarin.Android.Editors.TimeEdit.TimeChangedEventArgs e) {
 			Locker.DoLockedActionIfNotLocked(() => SetTimeFromNative());
@@ -176,11 +176,11 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			// Rounded comparison avoids writing back a value that differs only by precision lost
 			// in the Java date round trip, which would otherwise loop through property changes.
 			if(!DateTimeConverter.TimeSpanIsRoundedEqual(Element.TimeSpan, timeSpan))
-				((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(TimeEdit.TimeSpanProperty, timeSpan);
+				Controller.SetValueFromRenderer(TimeEdit.TimeSpanProperty, timeSpan);
 		}
 		void SetTimeValue(DateTime? time) {
 			if(!DateTimeConverter.TimesIsRoundedEqual(Element.Time, time))
-				((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(TimeEdit.TimeProperty, time);
+				Controller.SetValueFromRenderer(TimeEdit.TimeProperty, time);
 		}
 		void UpdateDialogState() {
 			Locker.DoLockedActionIfNotLocked(() => {
@@ -192,8 +192,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void UpdateTimeIconColor() {
 			// A TimeIconColor that is not set falls back to the shared IconColor; the disabled
 			// color has no own override.
-			Control.TimeIconColor = GetNativeColor(((EditBase)Element).IconColor, Element.TimeIconColor);
-			Control.DisabledTimeIconColor = GetNativeColor(((EditBase)Element).DisabledIconColor, global::Xamarin.Forms.Color.Default);
+			Control.TimeIconColor = GetNativeColor(Element.IconColor, Element.TimeIconColor);
+			Control.DisabledTimeIconColor = GetNativeColor(Element.DisabledIconColor, global::Xamarin.Forms.Color.Default);
 		}
 	}
 }
