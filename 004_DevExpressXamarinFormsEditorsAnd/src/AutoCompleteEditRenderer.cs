@@ -316,7 +316,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				Typeface typeface = font.ToTypeface();
 				adapter.ItemTypeface = typeface;
 				Control.NoSuggestionsTypeface = typeface;
-				float fontSize = (float)font.ToScaledPixel();
+				float fontSize = font.ToScaledPixel();
 				adapter.SetItemTextSize(AndroidComplexUnitType.Sp, fontSize);
 				Control.SetNoSuggestionTextSize(AndroidComplexUnitType.Sp, fontSize);
 			}

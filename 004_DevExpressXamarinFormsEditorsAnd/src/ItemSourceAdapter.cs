@@ -236,8 +236,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
             var heightMode = MeasureSpec.GetMode(heightMeasureSpec);
             // Unspecified becomes infinity so Forms reports its natural size; sizes convert from
             // pixels to Forms units.
-            double width = widthMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(widthMeasureSpec));
-            double height = heightMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : (double)Context.FromPixels(MeasureSpec.GetSize(heightMeasureSpec));
+            double width = widthMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : Context.FromPixels(MeasureSpec.GetSize(widthMeasureSpec));
+            double height = heightMode == MeasureSpecMode.Unspecified ? double.PositiveInfinity : Context.FromPixels(MeasureSpec.GetSize(heightMeasureSpec));
             global::Xamarin.Forms.Size request = renderer.Element.Measure(width, height, global::Xamarin.Forms.MeasureFlags.IncludeMargins).Request;
             if (widthMode == MeasureSpecMode.Unspecified)
                 width = request.Width;

@@ -152,7 +152,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         object INativeDataForm.GetValue(string propertyName) {
             var path = GetPathForProperty(propertyName)?.FirstOrDefault();
             if (path != null) {
-                var value = (Java.Lang.Object)DataFormView?.GetEditorValue(path.Item1, path.Item2);
+                var value = DataFormView?.GetEditorValue(path.Item1, path.Item2);
                 var item = dataSource?.GetItem(path.Item1, path.Item2);
                 try {
                     return DataFormValueProcessor.GetActualValue(value, item);

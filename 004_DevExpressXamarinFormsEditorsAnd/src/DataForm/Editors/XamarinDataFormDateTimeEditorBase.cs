@@ -79,7 +79,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         /// </summary>
         protected XamarinDataFormDateTimeEditorBase(global::Android.Content.Context context, DataFormView dataForm)
             : base(context, dataForm) {
-            ((BindableObject)XFEditor).PropertyChanged += DateEditorOnPropertyChanged;
+            XFEditor.PropertyChanged += DateEditorOnPropertyChanged;
         }
 
         void DateEditorOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
@@ -94,7 +94,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                ((BindableObject)XFEditor).PropertyChanged -= DateEditorOnPropertyChanged;
+                XFEditor.PropertyChanged -= DateEditorOnPropertyChanged;
                 this.displayTextProvider = null;
             }
             base.Dispose(disposing);
