@@ -118,8 +118,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 
             // An unset Date is not pushed to the control; the element takes the native value
             // instead, which is null.
-            var isSet = Element.IsSet(DateEdit.DateProperty);
-            if(isSet)
+            if(Element.IsSet(DateEdit.DateProperty))
                 UpdateDate();
             else
                 SetDateFromNative(null);
@@ -213,13 +212,11 @@ namespace DevExpress.XamarinForms.Editors.Android {
         }
 
         void SetMinDateFromNative() {
-            var date = Control.MinDate.FromAndroid();
-            Controller.SetValueFromRenderer(DateEdit.MinDateProperty, date);
+            Controller.SetValueFromRenderer(DateEdit.MinDateProperty, Control.MinDate.FromAndroid());
         }
 
         void SetMaxDateFromNative() {
-            var date = Control.MaxDate.FromAndroid();
-            Controller.SetValueFromRenderer(DateEdit.MaxDateProperty, date);
+            Controller.SetValueFromRenderer(DateEdit.MaxDateProperty, Control.MaxDate.FromAndroid());
         }
 
         void UpdateDateIconColor() {

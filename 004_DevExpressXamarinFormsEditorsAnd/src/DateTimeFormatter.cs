@@ -17,14 +17,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		public JavaIChar FormatDateFormatted(Date value, int year, int month, int dayOfMonth, int hour, int minute, int second) {
 			// Java months are 0-based, so month 0 becomes January (1) for DateTime.
 			var dateTime = new DateTime(year, month + 1, dayOfMonth, hour, minute, second);
-			var displayString = DisplayTextHelper.Instance.GetDisplayText(FormatString, dateTime);
-			return new JavaString(displayString);
+			return new JavaString(DisplayTextHelper.Instance.GetDisplayText(FormatString, dateTime));
 		}
 		public JavaIChar FormatTimeFormatted(Date value) {
 			// A null Java date formats as default(DateTime).
 			var dateTime = DateTimeUtils.FromJavaDate(value).GetValueOrDefault();
-			var displayString = DisplayTextHelper.Instance.GetDisplayText(FormatString, dateTime);
-			return new JavaString(displayString);
+			return new JavaString(DisplayTextHelper.Instance.GetDisplayText(FormatString, dateTime));
 		}
 	}
 }

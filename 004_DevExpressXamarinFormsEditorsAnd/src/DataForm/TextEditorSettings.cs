@@ -187,8 +187,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         public static DateTime DateTimeFromLong(long date) {
             // Reverses DateTimeToLong: it adds the milliseconds to the epoch and converts the
             // result to local time by the offset at that date.
-            var value = unixTimeStart.Add(TimeSpan.FromMilliseconds(date)).ToLocalTime();
-            return value;
+            return unixTimeStart.Add(TimeSpan.FromMilliseconds(date)).ToLocalTime();
         }
 
         static DateTime unixTimeStart = new DateTime(1970, 1, 1, 0, 0, 0);
@@ -198,8 +197,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         /// </summary>
         public static DateTime DateTimeFromNative(Java.Util.Date date) {
             var offset = Java.Util.TimeZone.Default.GetOffset(date.Time);
-            var value = unixTimeStart.Add(TimeSpan.FromMilliseconds(date.Time + offset));
-            return value;
+            return unixTimeStart.Add(TimeSpan.FromMilliseconds(date.Time + offset));
         }
 
         /// <summary>
@@ -268,8 +266,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
             // the bitmap is ready.
             return System.Threading.Tasks.Task.Factory.StartNew(() => {
                 var loadHandler = new global::Xamarin.Forms.Platform.Android.ImageLoaderSourceHandler();
-                var bitmap = loadHandler.LoadImageAsync(uriImageSource, context).Result;
-                return bitmap;
+                return loadHandler.LoadImageAsync(uriImageSource, context).Result;
             }).Result;
         }
     }
