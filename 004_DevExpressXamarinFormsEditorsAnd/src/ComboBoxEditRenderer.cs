@@ -4,7 +4,6 @@ using Android.Content;
 using Xamarin.Forms.Platform.Android;
 using DevExpress.XamarinForms.Core;
 using IComboBoxEditController = DevExpress.XamarinForms.Editors.IComboBoxEditController;
-using DevExpress.XamarinForms.Core;
 using DevExpress.Xamarin.Android.Editors;
 using NativeComboBoxEdit = DevExpress.Xamarin.Android.Editors.ComboBoxEdit;
 
