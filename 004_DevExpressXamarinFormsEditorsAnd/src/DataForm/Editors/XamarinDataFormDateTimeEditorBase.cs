@@ -79,10 +79,10 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         /// </summary>
         protected XamarinDataFormDateTimeEditorBase(global::Android.Content.Context context, DataFormView dataForm)
             : base(context, dataForm) {
-            XFEditor.PropertyChanged += DateEditorOnPropertyChanged;
+            XFEditor.PropertyChanged += OnEditorPropertyChanged;
         }
 
-        void DateEditorOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+        void OnEditorPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             // Only changes to the subclass's value property are forwarded, together with the
             // current native-form value.
             if (e.PropertyName == this.GetPropertyName()) {
@@ -94,7 +94,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                XFEditor.PropertyChanged -= DateEditorOnPropertyChanged;
+                XFEditor.PropertyChanged -= OnEditorPropertyChanged;
                 this.displayTextProvider = null;
             }
             base.Dispose(disposing);
