@@ -4,7 +4,6 @@ using Android.Content;
 using Xamarin.Forms.Platform.Android;
 using DevExpress.XamarinForms.Core;
 using IComboBoxEditController = DevExpress.XamarinForms.Editors.IComboBoxEditController;
-using DevExpress.XamarinForms.Core;
 using DevExpress.Xamarin.Android.Editors;
 using NativeComboBoxEdit = DevExpress.Xamarin.Android.Editors.ComboBoxEdit;
 
@@ -169,12 +168,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// </summary>
         void OnFilterTextChanged(object sender, NativeComboBoxEdit.FilterTextChangedEventArgs e) {
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, e.FilterText);
+                Controller.SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, e.FilterText);
             });
         }
         void OnDropDownStateChange(object sender, DropDownStateChangedEventArgs e) {
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ItemsEditBase.IsDropDownOpenProperty, e.IsDropDownOpened);
+                Controller.SetValueFromRenderer(ItemsEditBase.IsDropDownOpenProperty, e.IsDropDownOpened);
             });
         }
         /// <summary>
@@ -184,7 +183,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
         void OnSelectedItemChanged(object sender, NativeComboBoxEdit.SelectedItemChangedEventArgs e) {
             SetDisplayTextFromNative();
             Locker.DoLockedActionIfNotLocked(() => {
-                ((global::Xamarin.Forms.IElementController)Controller).SetValueFromRenderer(ComboBoxEdit.SelectedIndexProperty, e.SelectedIndex);
+                Controller.SetValueFromRenderer(ComboBoxEdit.SelectedIndexProperty, e.SelectedIndex);
             });
         }
         void UpdateSelectedIndex() {
@@ -242,23 +241,23 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// otherwise; with one, that single icon serves both states.
         /// </summary>
         void UpdateDropDownIcon() {
-            UpdateIconCore(Element.DropDownIcon, Element.DropUpIcon, (d1, d2) => {
-                if (d1 == null && d2 == null) {
+            UpdateIconCore(Element.DropDownIcon, Element.DropUpIcon, (dropDownDrawable, dropUpDrawable) => {
+                if (dropDownDrawable == null && dropUpDrawable == null) {
                     Control.DropDownIcon = null;
                     UpdateIsDropDownIconVisible();
                 }
-                else if (d2 == null) {
-                    Control.DropDownIcon = d1;
+                else if (dropUpDrawable == null) {
+                    Control.DropDownIcon = dropDownDrawable;
                     UpdateIsDropDownIconVisible();
                 }
-                else if (d1 == null) {
-                    Control.DropDownIcon = d2;
+                else if (dropDownDrawable == null) {
+                    Control.DropDownIcon = dropUpDrawable;
                     UpdateIsDropDownIconVisible();
                 }
                 else {
                     var result = new global::Android.Graphics.Drawables.StateListDrawable();
-                    result.AddState(Constants.CheckedState, d2);
-                    result.AddState(Constants.DefaultState, d1);
+                    result.AddState(Constants.CheckedState, dropUpDrawable);
+                    result.AddState(Constants.DefaultState, dropDownDrawable);
                     Control.DropDownIcon = result;
                     UpdateIsDropDownIconVisible();
                 }

@@ -128,8 +128,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 		}
 		protected override AndroidButton CreateNativeControl() {
-			var result = new AndroidButton(Context);
-			return result;
+			return new AndroidButton(Context);
 		}
 		void UpdateAll() {
 			UpdateText();
@@ -158,12 +157,12 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		}
 		void UpdateText() {
 			Control.Text = Element.Text;
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIcon() {
 			if(Element.Icon == null) {
 				Control.Icon = null;
-				((VisualElement)Element).NativeSizeChanged();
+				Element.NativeSizeChanged();
 			}
 			if(Element.IconVisible && Element.Icon != null) {
 				// The icon drawable is loaded off the UI thread; only the assignment and the size
@@ -176,7 +175,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 						if(Element == null || !Element.IconVisible || Element.Icon != icon)
 							return;
 						Control.Icon = drawable;
-						((VisualElement)Element).NativeSizeChanged();
+						Element.NativeSizeChanged();
 					});
 				})
 				.ConfigureAwait(false);
@@ -185,23 +184,23 @@ namespace DevExpress.XamarinForms.Editors.Android {
 				// A hidden or missing icon is cleared at once, and a load that is still running
 				// leaves it so.
 				Control.Icon = null;
-				((VisualElement)Element).NativeSizeChanged();
+				Element.NativeSizeChanged();
 			}
 		}
 		void UpdateContent() {
-			var element = Element.Content;
+			var content = Element.Content;
 			var context = Context;
-			if(element != null) {
+			if(content != null) {
 				// A new native renderer is created on every Content change and wrapped in a
 				// container so it can sit inside the button.
-				var renderer = Platform.CreateRendererWithContext(element, context);
+				var renderer = Platform.CreateRendererWithContext(content, context);
 				RendererContainer container = new RendererContainer(context, renderer);
 				Control.ContentView = container;
 			}
 			else {
 				Control.ContentView = null;
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateCornerMode() {
 			Control.CornerMode = Element.CornerMode.ToAndroid();
@@ -209,7 +208,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		protected override void UpdateBackgroundColor() {
 			if(Control == null || Element == null)
 				return;
-			Control.SetBackgroundColor(((VisualElement)Element).BackgroundColor.ToAndroid());
+			Control.SetBackgroundColor(Element.BackgroundColor.ToAndroid());
 		}
 		void UpdatePressedBackgroundColor() {
 			if(Control == null || Element == null)
@@ -263,11 +262,11 @@ namespace DevExpress.XamarinForms.Editors.Android {
 		void UpdatePadding() {
 			Thickness padding = Element.Padding;
 			Control.SetPadding(AndroidComplexUnitType.Dip, (float)padding.Left, (float)padding.Top, (float)padding.Right, (float)padding.Bottom);
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIconIndent() {
 			Control.SetIconIndent(AndroidComplexUnitType.Dip, (float)Element.IconIndent);
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateIconHorizontalPosition() {
 			switch(Element.IconHorizontalPosition) {
@@ -278,7 +277,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
 					Control.IconPosition = Xamarin.Android.Editors.SimpleButtonIconPosition.Right;
 					break;
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateFont() {
 			global::Xamarin.Forms.Font font = FontBuilder.CreateFont(Element.FontAttributes, Element.FontFamily, Element.FontSize);
@@ -300,9 +299,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
 			}
 			else {
 				Control.Typeface = font.ToTypeface();
-				Control.SetTextSize(AndroidComplexUnitType.Sp, (float)font.ToScaledPixel());
+				Control.SetTextSize(AndroidComplexUnitType.Sp, font.ToScaledPixel());
 			}
-			((VisualElement)Element).NativeSizeChanged();
+			Element.NativeSizeChanged();
 		}
 		void UpdateShowShadow() {
 			Control.ShowShadow = Element.ShowShadow;
