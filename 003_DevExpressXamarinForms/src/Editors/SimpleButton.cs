@@ -22,13 +22,13 @@ namespace DevExpress.XamarinForms.Editors {
 			.WhenChanged(OnIsPressedChanged)
 			.AsReadOnlyProperty();
 		public static readonly BindableProperty TextProperty = builder.Create(it => it.Text)
-			.WithDefaultValue((string)null)
+			.WithDefaultValue(null)
 			.AsProperty();
 		public static readonly BindableProperty IconProperty = builder.Create(it => it.Icon)
-			.WithDefaultValue((ImageSource)null)
+			.WithDefaultValue(null)
 			.AsProperty();
 		public static readonly BindableProperty ContentProperty = builder.Create(it => it.Content)
-			.WithDefaultValue((View)null)
+			.WithDefaultValue(null)
 			.WhenChanged(OnContentPropertyChanged)
 			.AsProperty();
 		public static readonly BindableProperty CornerModeProperty = builder.Create(it => it.CornerMode)
@@ -89,7 +89,7 @@ namespace DevExpress.XamarinForms.Editors {
 		/// so a replaced command can no longer toggle IsEnabled.
 		/// </summary>
 		public static readonly BindableProperty CommandProperty = builder.Create(it => it.Command)
-			.WithDefaultValue((ICommand)null)
+			.WithDefaultValue(null)
 			.WhenChanged(CommandChanged)
 			.WhenChanging(CommandChanging)
 			.AsProperty();
@@ -97,14 +97,14 @@ namespace DevExpress.XamarinForms.Editors {
 		/// A new parameter can change CanExecute, so the enabled state is re-evaluated at once.
 		/// </summary>
 		public static readonly BindableProperty CommandParameterProperty = builder.Create(it => it.CommandParameter)
-			.WithDefaultValue((object)null)
+			.WithDefaultValue(null)
 			.WhenChanged((SimpleButton button, object o, object n) => button.CommandCanExecuteChanged(null, EventArgs.Empty))
 			.AsProperty();
 		public static readonly BindableProperty FontAttributesProperty = builder.Create(it => it.FontAttributes)
 			.WithDefaultValue(FontAttributes.None)
 			.AsProperty();
 		public static readonly BindableProperty FontFamilyProperty = builder.Create(it => it.FontFamily)
-			.WithDefaultValue((string)null)
+			.WithDefaultValue(null)
 			.AsProperty();
 		/// <summary>
 		/// double.MinValue is the default; FontSize returns it until a size is set.
