@@ -41,7 +41,7 @@ namespace DevExpress.XamarinForms.Editors {
         /// typed or stepped in the editor.
         /// </summary>
         public static readonly BindableProperty ValueProperty = BindableRegistrar<NumericEdit>.Register(x => x.Value)
-            .WithDefaultValue((decimal?)default(decimal)).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
+            .WithDefaultValue(default(decimal)).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
 
         public decimal? Value {
             get { return (decimal?)GetValue(ValueProperty); }
