@@ -98,7 +98,7 @@ namespace DevExpress.XamarinForms.Editors {
 		/// </summary>
 		public static readonly BindableProperty CommandParameterProperty = builder.Create(it => it.CommandParameter)
 			.WithDefaultValue(null)
-			.WhenChanged((SimpleButton button, object o, object n) => button.CommandCanExecuteChanged(null, EventArgs.Empty))
+			.WhenChanged((SimpleButton button, object oldValue, object newValue) => button.CommandCanExecuteChanged(null, EventArgs.Empty))
 			.AsProperty();
 		public static readonly BindableProperty FontAttributesProperty = builder.Create(it => it.FontAttributes)
 			.WithDefaultValue(FontAttributes.None)
@@ -126,20 +126,20 @@ namespace DevExpress.XamarinForms.Editors {
 		static void OnContentPropertyChanged(SimpleButton button, View oldValue, View newValue) {
 			button.OnContentChanged();
 		}
-		static void CommandChanged(SimpleButton button, ICommand o, ICommand n) {
+		static void CommandChanged(SimpleButton button, ICommand oldCommand, ICommand newCommand) {
 			// Clearing the command re-enables the button, since nothing is left to disable it.
-			if(n == null) {
+			if(newCommand == null) {
 				button.SetValue(IsEnabledProperty, true);
 				return;
 			}
-			n.CanExecuteChanged += button.CommandCanExecuteChanged;
+			newCommand.CanExecuteChanged += button.CommandCanExecuteChanged;
 			// Applies the new command's current CanExecute right away instead of waiting for its
 			// first CanExecuteChanged.
 			button.CommandCanExecuteChanged(null, EventArgs.Empty);
 		}
-		static void CommandChanging(SimpleButton button, ICommand o, ICommand n) {
-			if(o != null) {
-				o.CanExecuteChanged -= button.CommandCanExecuteChanged;
+		static void CommandChanging(SimpleButton button, ICommand oldCommand, ICommand newCommand) {
+			if(oldCommand != null) {
+				oldCommand.CanExecuteChanged -= button.CommandCanExecuteChanged;
 			}
 		}
 		/// <summary>
