@@ -16,7 +16,7 @@ namespace DevExpress.XamarinForms.Editors {
         /// </summary>
         public static readonly BindableProperty IsCheckedProperty = builder.Create(e => e.IsChecked).WithDefaultValue(false)
             .WithDefaultBinding(BindingMode.TwoWay)
-          .WhenChanged(OnCheckedPropertyChagned)
+          .WhenChanged(OnCheckedPropertyChanged)
           .AsProperty();
 
         public static readonly BindableProperty LabelProperty = builder.Create(e => e.Label).AsProperty();
@@ -153,7 +153,7 @@ namespace DevExpress.XamarinForms.Editors {
             CheckedChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        static void OnCheckedPropertyChagned(CheckEdit edit) {
+        static void OnCheckedPropertyChanged(CheckEdit edit) {
             edit.RaiseCheckedChanged();
         }
     }
