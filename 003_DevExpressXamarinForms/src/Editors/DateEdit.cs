@@ -133,11 +133,11 @@ namespace DevExpress.XamarinForms.Editors {
 		public event HandledEventHandler DateIconClicked {
 			add {
 				dateIconClicked += value;
-				RaiseIconClickedHandledChanged(IconType.Date);
+				RaiseIconClickedHandlerChanged(IconType.Date);
 			}
 			remove {
 				dateIconClicked -= value;
-				RaiseIconClickedHandledChanged(IconType.Date);
+				RaiseIconClickedHandlerChanged(IconType.Date);
 			}
 		}
 		public event EventHandler DateChanged;

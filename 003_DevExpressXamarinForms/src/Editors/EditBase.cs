@@ -388,23 +388,23 @@ namespace DevExpress.XamarinForms.Editors {
         /// listens to the native icon only while someone handles its clicks.
         /// </summary>
         public event EventHandler StartIconClicked {
-            add { startIconClicked += value; RaiseIconClickedHandledChanged(IconType.Start); }
-            remove { startIconClicked -= value; RaiseIconClickedHandledChanged(IconType.Start); }
+            add { startIconClicked += value; RaiseIconClickedHandlerChanged(IconType.Start); }
+            remove { startIconClicked -= value; RaiseIconClickedHandlerChanged(IconType.Start); }
         }
         public event EventHandler EndIconClicked {
-            add { endIconClicked += value; RaiseIconClickedHandledChanged(IconType.End); }
-            remove { endIconClicked -= value; RaiseIconClickedHandledChanged(IconType.End); }
+            add { endIconClicked += value; RaiseIconClickedHandlerChanged(IconType.End); }
+            remove { endIconClicked -= value; RaiseIconClickedHandlerChanged(IconType.End); }
         }
         public event EventHandler ErrorIconClicked {
-            add { errorIconClicked += value; RaiseIconClickedHandledChanged(IconType.Error); }
-            remove { errorIconClicked -= value; RaiseIconClickedHandledChanged(IconType.Error); }
+            add { errorIconClicked += value; RaiseIconClickedHandlerChanged(IconType.Error); }
+            remove { errorIconClicked -= value; RaiseIconClickedHandlerChanged(IconType.Error); }
         }
         /// <summary>
         /// A handler that sets Handled keeps the text from being cleared.
         /// </summary>
         public event HandledEventHandler ClearIconClicked {
-            add { clearIconClicked += value; RaiseIconClickedHandledChanged(IconType.Clear); }
-            remove { clearIconClicked -= value; RaiseIconClickedHandledChanged(IconType.Clear); }
+            add { clearIconClicked += value; RaiseIconClickedHandlerChanged(IconType.Clear); }
+            remove { clearIconClicked -= value; RaiseIconClickedHandlerChanged(IconType.Clear); }
         }
 
         event EventHandler<IconClickedEventArgs> iconClickedHandlerChanged;
@@ -439,7 +439,7 @@ namespace DevExpress.XamarinForms.Editors {
             return args.Handled;
         }
 
-        internal void RaiseIconClickedHandledChanged(IconType iconType) {
+        internal void RaiseIconClickedHandlerChanged(IconType iconType) {
             iconClickedHandlerChanged?.Invoke(this, new IconClickedEventArgs(iconType));
         }
 

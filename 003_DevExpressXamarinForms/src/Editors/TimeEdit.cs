@@ -130,11 +130,11 @@ namespace DevExpress.XamarinForms.Editors {
 		public event HandledEventHandler TimeIconClicked {
 			add {
 				timeIconClicked += value;
-				RaiseIconClickedHandledChanged(IconType.Time);
+				RaiseIconClickedHandlerChanged(IconType.Time);
 			}
 			remove {
 				timeIconClicked -= value;
-				RaiseIconClickedHandledChanged(IconType.Time);
+				RaiseIconClickedHandlerChanged(IconType.Time);
 			}
 		}		
 		public event EventHandler TimeChanged;
