@@ -6,7 +6,7 @@ namespace DevExpress.XamarinForms.Editors {
 	/// named by MemberName.
 	/// </summary>
 	internal class ItemFormatter {
-		PropertyAccessor propertyInfo;
+		PropertyAccessor propertyAccessor;
 		string memberName;
 		public string MemberName {
 			get { return memberName; }
@@ -15,7 +15,7 @@ namespace DevExpress.XamarinForms.Editors {
 				if(Equals(memberName, value))
 					return;
 				memberName = value;
-				needsUpdatePropertyInfo = true;
+				needsUpdatePropertyAccessor = true;
 			}
 		}
 		/// <summary>
@@ -34,14 +34,14 @@ namespace DevExpress.XamarinForms.Editors {
 		/// afterwards, so all items must share that type.
 		/// </summary>
 		public object GetMemberValue(object obj) {
-			if(needsUpdatePropertyInfo)
-				UpdatePropertyInfo(obj);
-			return propertyInfo?.GetValue(obj);
+			if(needsUpdatePropertyAccessor)
+				UpdatePropertyAccessor(obj);
+			return propertyAccessor?.GetValue(obj);
 		}
-		void UpdatePropertyInfo(object template) {
-			propertyInfo = PropertyAccessor.Create(template.GetType(), MemberName, null);
-			needsUpdatePropertyInfo = false;
+		void UpdatePropertyAccessor(object template) {
+			propertyAccessor = PropertyAccessor.Create(template.GetType(), MemberName, null);
+			needsUpdatePropertyAccessor = false;
 		}
-		bool needsUpdatePropertyInfo = true;
+		bool needsUpdatePropertyAccessor = true;
 	}
 }
