@@ -9,7 +9,7 @@ namespace DevExpress.XamarinForms.Editors.Internal {
         /// negative maxDecimalDigitCount leaves the digit format unset.
         /// </summary>
         public static string GetDisplayText(decimal? editorValue, int maxDecimalDigitCount, string editorDisplayFormat, CultureInfo editorCulture, bool isFocused) {
-            decimal eValue = editorValue.Value;
+            decimal value = editorValue.Value;
             string format = null;
             // With 2 digits the format is "0.##", so 3.10 shows as "3.1" and 3 shows as "3".
             if (maxDecimalDigitCount >= 0)
@@ -20,15 +20,15 @@ namespace DevExpress.XamarinForms.Editors.Internal {
                 format = editorDisplayFormat;
             string text;
             if (string.IsNullOrEmpty(format))
-                text = eValue.ToString(editorCulture);
+                text = value.ToString(editorCulture);
             else {
                 // If formatting throws, the text falls back to the culture's default decimal text
                 // instead of failing.
                 try {
-                    text = DevExpress.Core.FormatStringConverter.GetFormattedValue(format, eValue, editorCulture)?.ToString();
+                    text = DevExpress.Core.FormatStringConverter.GetFormattedValue(format, value, editorCulture)?.ToString();
                 }
                 catch {
-                    text = eValue.ToString(editorCulture);
+                    text = value.ToString(editorCulture);
                 }
             }
             return text;
