@@ -5,7 +5,7 @@ namespace DevExpress.XamarinForms.Editors.Themes {
     [XamlFilePath("Themes/EditorsStyles.xaml")]
     public partial class EditorsStyles : ResourceDictionary {
         public EditorsStyles() {
-            // Loads the styles from the paired XAML; without it the dictionary stays empty.
+            // Builds the resources and styles in code; without it the dictionary stays empty.
             InitializeComponent();
         }
     }
